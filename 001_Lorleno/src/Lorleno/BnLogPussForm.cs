@@ -1,0 +1,314 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+using FenmeTec;
+using DreamyUtils;
+
+
+namespace Lorleno {
+	public partial class BnLogPussForm : Form, ILorlenoChild {
+		/// <summary>
+		/// Signature matches AsyncCallback, so a handler can complete an asynchronous call started
+		/// by the adb worker.
+		/// </summary>
+		public delegate void AdbEventHandler (IAsyncResult result);
+
+		#region CONSTANTS
+
+		/// <summary>
+		/// Command ids placed near the top of the 32-bit range so they stay clear of ids given to
+		/// ordinary menu items.
+		/// </summary>
+		private const int ID_LAST_ITEM		= 0x0ffefefe;	// system - last item in file menu
+		private const int ID_FILEOPEN_ITEM	= 0x0ffefefd;	// system - file popup [ >open< save cut ...]
+
+		/// <summary>
+		/// Zero here means the query regex string has no length cap.
+		/// </summary>
+		private const int FILTER_LEN = 0;	// limit query regex string
+
+		/// <summary>
+		/// Upper bound on remembered recent files; the list in mruList is expected to stay at or
+		/// below this count.
+		/// </summary>
+		private const int MRU_MAX_NUM = 15;
+
+		/// <summary>
+		/// Splitting unit for filtering; with MAX_SPLIT_CNT of 20, the split counter covers at most
+		/// 20 parts of 40,000 lines, i.e. 800,000 lines.
+		/// </summary>
+		private const int FILTER_SPLIT = 40 * 1000;
+		private const int MAX_SPLIT_CNT = 20;
+
+		#endregion
+
+		#region CONTROLS
+
+		private IContainer				components;
+		private ToolStrip				toolStrip1;
+		private ToolStripButton			tsbFileOpen;
+		private Panel					panelUpper;
+		private Panel					panel2;
+		private ColumnHeader			chId;
+		private ColumnHeader			chDate;
+		private ColumnHeader			chTime;
+		private ColumnHeader			chPriority;
+		private ColumnHeader			chPid;
+		private ColumnHeader			chTag;
+		private ColumnHeader			chMsg;
+		private ColumnHeader			chMemo;
+		private ToolStripComboBox		tscbEncoding;
+		private ToolStripSeparator		toolStripSeparator1;
+		private ComboBoxEx				tbWordShow;
+		private Label					label2;
+		private Label					label1;
+		private ComboBoxEx				tbWordHide;
+		private GroupBox				groupBox3;
+		private Label					label5;
+		private Label					label6;
+		private TextBox					tbPidHide;
+		private TextBox					tbPidShow;
+		private TextBox					tbTidHide;
+		private TextBox					tbTidShow;
+		private GroupBox				groupBox2;
+		private Label					label3;
+		private Label					label4;
+		private ComboBoxEx				tbTagHide;
+		private ComboBoxEx				tbTagShow;
+		private GroupBox				groupBox1;
+		private ToolTip					tt;
+		private ToolStripButton			tsbStart;
+		private ToolStripButton			tsbStop;
+		private ToolStripButton			tsbPause;
+		private System.Windows.Forms.Timer	timerFilter;
+		private Panel					panelLower;
+		private ToolStripButton			tsbClear;
+		private ToolStripSeparator		toolStripSeparator2;
+		private ToolStripLabel			toolStripLabel2;
+		private ToolStripButton			tsbSetFontType;
+		private CheckBox				checkWordCase;
+		private CheckBox				checkTagCase;
+		private ToolStripLabel			toolStripLabel3;
+		private ImageList				ilLog;
+		private System.Windows.Forms.Timer	timerDoFilter;
+		private CheckBox				checkPriE;
+		private CheckBox				checkPriW;
+		private CheckBox				checkPriI;
+		private CheckBox				checkPriD;
+		private CheckBox				checkPriV;
+		private Label					label7;
+		private CheckBox				cbHeadDate;
+		private GroupBox				groupBox4;
+		private CheckBox				cbHeadId;
+		private CheckBox				cbHeadMemo;
+		private CheckBox				cbHeadTime;
+		private ToolStripButton			tsbSaveAs;
+		private ToolStripButton			tsbAround;
+		private ToolStripSeparator		toolStripSeparator3;
+		private ToolStripButton			tsbBmarkPrev;
+		private ToolStripButton			tsbBmarkNext;
+		private TextBox					tbDetail;
+		private GroupBox				groupBox5;
+		private Label					lbHilight2;
+		private Label					lbHilight1;
+		private ComboBoxEx				tbHlight2;
+		private ComboBoxEx				tbHlight1;
+		private ToolStripButton			tsbToggleBmark;
+		private ToolStripSeparator		toolStripSeparator4;
+		private ToolStripButton			tsbShowGrid;
+		private Button					btnClearFilterTag;
+		private Button					btnClearFilterWord;
+		private ListViewEx				lvList;
+		private DoubleBufferedPanel		pnGummyHair;
+		private System.Windows.Forms.Timer	timerHairScroll;
+		public ToolStripButton			tsbFullScreen;
+		private ToolStripDropDownButton	tsddbRecentFiles;
+		private ToolStripSeparator		toolStripSeparator5;
+		private ToolStripButton			tsbSearch;
+		private BackgroundWorker		bgwAdb;
+		private System.Windows.Forms.Timer	timerReadLog;
+		private ToolStripButton			tsbLogCrop;
+		private CheckBox				checkShowBookmarks;
+		private ColumnHeader			chTid;
+		private CheckBox				cbHeadTid;
+		private System.Windows.Forms.Timer	timerSaveMru;
+		private ToolStripButton			tsbTimeSync;
+		private Button					btnClearHilight;
+		private Button					btnClearFilterPid;
+		private ContextMenuStrip		cmenuBreakList;
+		private ToolStripMenuItem		menuBreakListRemove;
+		private CheckBox				checkPriAll;
+		private CheckBox				checkHilightCase;
+		private ContextMenuStrip		cmenuListView;
+		private ToolStripMenuItem		menuLvListCopyColumn;
+		private ToolStripMenuItem		menuLvListCopyLines;
+		private ColorDialog				colorDlg;
+		private ToolStripMenuItem		menuBreakListRemoveAllBMark;
+		private ToolStripMenuItem		menuBreakListRemoveAllMemo;
+		private ToolStripButton			tsbGoto;
+		private ToolStripMenuItem		menuLvListAddFilterShow;
+		private ToolStripMenuItem		menuLvListAddFilterHide;
+		private GroupBox				groupBox6;
+		private Button					btnClearFilterTid;
+		private Label					label8;
+		private Label					label9;
+		private SplitContainer			splitCont;
+		private Label					lbHilight4;
+		private Label					lbHilight3;
+		private ComboBoxEx				tbHlight4;
+		private ComboBoxEx				tbHlight3;
+		private ToolStripButton			tsbSearchPrev;
+		private ToolStripButton			tsbSearchNext;
+		private ToolStripButton			tsbRefilter;
+		private ListView				lvBreakList;
+		private ColumnHeader			chBlLine;
+		private ColumnHeader			chBlMemo;
+		private ColumnHeader			chBlMsg;
+		private ImageList				ilMemoImage;
+		private ToolStripLabel			toolStripLabel1;
+		private BackgroundWorker		bgwReader;
+		private CheckBox				checkPriF;
+		private ToolStripButton			tsbFileCombine;
+		public ToolStripComboBox		tscbLogType;
+		private ToolStripButton			tsbTail;
+
+		#endregion
+
+		#region MEMBER VARIABLES
+
+		/* member variables (instance) */
+		public MDIParent		pMain;
+		private RegistryKey		regKey;			// registry key
+
+		private StringFormat	drawFormat = new StringFormat();	// for word drawing
+
+		/// <summary>Log Type</summary>
+		private BnLogParser		mLogParser;
+		/// <summary>
+		/// Resume points for incremental reads, so new output is appended without parsing the whole
+		/// source again.
+		/// </summary>
+		private int				lastCurId;
+		private int				lastReadLine;
+		private long			lastReadPosition;
+
+		private ShellLib		mShellLib;
+
+		/// <summary>
+		/// Holds every parsed line; mVisibleIndices holds positions into this list, so the two must
+		/// be rebuilt together when lines are cleared or reloaded.
+		/// </summary>
+		private ArrayList		mPussArray;
+		private ArrayList		mVisibleIndices;
+		/// <summary>
+		/// Keyed by line position, so entries go stale if lines before them are removed, as by
+		/// cropping.
+		/// </summary>
+		private Hashtable		mBookmarks;
+		private Hashtable		mMemos;
+		private bool			bShowBookmarkOnly = false;
+
+		private ArrayList		mruList;
+
+		/// <summary>
+		/// Progress state for filtering done in several passes; filterSplitIdx and splitCnt are
+		/// counted in FILTER_SPLIT units and bounded by MAX_SPLIT_CNT.
+		/// </summary>
+		private int				filterCnt, filterSplitIdx, splitCnt, filterTime;
+
+		// user defined brushs for drawing
+		private SolidBrush		brshFilter  = new SolidBrush (Color.FromKnownColor (KnownColor.Gray));
+		private SolidBrush		brshNormal  = new SolidBrush (Color.AliceBlue);
+		private SolidBrush		brshSelect  = new SolidBrush (Color.Navy);
+		private SolidBrush		brshHlight1 = new SolidBrush (Color.Black);					// hilight #1
+		private SolidBrush		brshHlight2 = new SolidBrush (Color.Black);					// hilight #2
+		private SolidBrush		brshHlight3 = new SolidBrush (Color.Black);					// hilight #3
+		private SolidBrush		brshHlight4 = new SolidBrush (Color.Black);					// hilight #4
+
+		private SolidBrush		brshHlightBg1 = new SolidBrush (Color.FromKnownColor (KnownColor.Wheat));	// hilight #1
+		private SolidBrush		brshHlightBg2 = new SolidBrush (Color.Black);								// hilight #2
+		private SolidBrush		brshHlightBg3 = new SolidBrush (Color.Black);								// hilight #3
+		private SolidBrush		brshHlightBg4 = new SolidBrush (Color.Black);								// hilight #4
+
+		private SolidBrush		brF = new SolidBrush (Color.FromKnownColor (KnownColor.DarkRed));			// fatal
+		private SolidBrush		brE = new SolidBrush (Color.FromKnownColor (KnownColor.Red));				// red
+		private SolidBrush		brW = new SolidBrush (Color.FromKnownColor (KnownColor.Purple));			// purple
+		private SolidBrush		brI = new SolidBrush (Color.FromKnownColor (KnownColor.BlueViolet));		// blue_violet
+		private SolidBrush		brD = new SolidBrush (Color.FromKnownColor (KnownColor.Blue));				// blue
+		private SolidBrush		brV = new SolidBrush (Color.FromKnownColor (KnownColor.Gray));				// gray
+
+		private Font			fontHlight = new Font("Times New Roman", 11, FontStyle.Italic);
+
+		// for virtual mode
+		private ListViewItem[]	myCache;
+		private int				firstItem;
+
+		#region Drawing resources
+
+		private Rectangle		rContent, rScroll;
+		private Pen				penBlack;
+		/// <summary>
+		/// Stock brushes are shared by the system and must never be disposed, unlike the SolidBrush
+		/// fields above.
+		/// </summary>
+		private Brush			brshWhite	= Brushes.White;
+		private Brush			brshPurple	= Brushes.Purple;
+		private Brush			brshRed		= Brushes.Red;
+		private Brush			brshBlue	= Brushes.Blue;
+		private Brush			brshGreen	= Brushes.Green;
+		private Brush			brshBack	= Brushes.Transparent;
+
+		#endregion
+
+		// local variables
+		private bool			_bOnHairScroll = false;
+		/// <summary>
+		/// Compiled search pattern; null means no search is active.
+		/// </summary>
+		private Regex			search_rg = null;
+
+		/// <summary>Delegate of bgwAdb thread</summary>
+		private AdbEventHandler	adbEventHandler;
+		/// <summary>
+		/// Column under the last right-click, used when a single column is copied from the list.
+		/// </summary>
+		int						clvSelectedCol = 0;
+
+		#endregion
+
+		// We need a backgroundworker thread that is specifically for reading
+		// the output from adb and feeding the main list as it runs
+		#region Byte-wise reader Worker
+
+		private bool bgwReader_bClearList;
+
+		#endregion
+
+		/// <summary>
+		/// Win32 call: passing a window handle blocks repainting of that window until it is called
+		/// again with IntPtr.Zero; only one window can be locked at a time.
+		/// </summary>
+		[DllImport ("user32.dll")]
+		public static extern bool LockWindowUpdate (IntPtr hWndLock);
+
+		/// <summary>
+		/// Releases the designer-created components only on an explicit Dispose; on the finalizer
+		/// path managed objects may already be gone, so only the base class is called.
+		/// </summary>
+		protected override void Dispose( bool disposing ) {
+			if( disposing && components != null )
+				components.Dispose();
+
+			// The base call must run on both paths so the Form releases its own window handle.
+			base.Dispose( disposing );
+		}
+	}
+}

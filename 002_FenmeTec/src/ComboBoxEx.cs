@@ -1,4 +1,4 @@
-using BrireTia;
+using DreamyUtils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -103,7 +103,7 @@ namespace FenmeTec
         public void ResetMruList()
         {
             // Storing an empty string clears the history under this category and name.
-            BrireTia.Reg.SettingValue_SET(Category, ControlName, "");
+            Reg.SettingValue_SET(Category, ControlName, "");
             ReloadMruList();
         }
         #endregion
@@ -121,7 +121,7 @@ namespace FenmeTec
 
         private string[] getMruData()
         {
-            var mru = BrireTia.Reg.SettingValue_GET(Category, ControlName, "");
+            var mru = Reg.SettingValue_GET(Category, ControlName, "");
             // An empty stored value means no history; callers treat null as an empty list.
             if (mru == "")
                 return null;
@@ -184,7 +184,7 @@ namespace FenmeTec
             if (MRU_MAX_NUM > 0 && resArr.Length > MRU_MAX_NUM)
                 Array.Resize(ref resArr, MRU_MAX_NUM);
             string resPaths = String.Join(cSeperator + "", resArr);
-            BrireTia.Reg.SettingValue_SET(Category, ControlName, resPaths);
+            Reg.SettingValue_SET(Category, ControlName, resPaths);
         }
 
         private string[] GetSlimStringList(string[] strList)

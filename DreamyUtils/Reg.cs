@@ -1,0 +1,57 @@
+using System;
+using Microsoft.Win32;
+
+namespace DreamyUtils
+{
+    /// <summary>
+    /// Settings of each program, kept in the registry under HKCU\Software\Lorleno\AppName;
+    /// a category is a sub key below it.
+    /// </summary>
+    public static class Reg
+    {
+        public static string AppName = "";
+
+        public static RegistryKey GetRegistryKey()
+        {
+            return Registry.CurrentUser.CreateSubKey("Software\\Lorleno\\" + AppName);
+        }
+
+        public static string SettingValue_GET(string name, string defaultValue)
+        {
+            return SettingValue_GET("", name, defaultValue);
+        }
+
+        public static string SettingValue_GET(string category, string name, string defaultValue)
+        {
+            using (RegistryKey key = OpenKey(category))
+            {
+                object value = key.GetValue(name);
+                return value == null ? defaultValue : value.ToString();
+            }
+        }
+
+        public static void SettingValue_SET(string name, string value)
+        {
+            SettingValue_SET("", name, value);
+        }
+
+        public static void SettingValue_SET(string category, string name, string value)
+        {
+            using (RegistryKey key = OpenKey(category))
+            {
+                key.SetValue(name, value);
+            }
+        }
+
+        private static RegistryKey OpenKey(string category)
+        {
+            RegistryKey key = GetRegistryKey();
+            if (category.Length == 0)
+                return key;
+            using (key)
+            {
+                return key.CreateSubKey(category);
+            }
+        }
+    }
+}

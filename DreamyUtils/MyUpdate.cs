@@ -33,7 +33,7 @@ namespace DreamyUtils
             return ParseUpdateInfo(info, app, out version, out url, out notesKor, out notesEng, out date, out extra);
         }
 
-        public static bool ParseUpdateInfo(string info, string app, out string version, out string url,
+        private static bool ParseUpdateInfo(string info, string app, out string version, out string url,
             out string notesKor, out string notesEng, out string date, out string extra)
         {
             version = url = notesKor = notesEng = date = extra = "";

@@ -46,17 +46,43 @@ namespace DreamyUtils.Tests
 
     public class MyUpdateTests
     {
-        const string Info = "# app|version|url|kr|en|date|extra\nADB|1.0.41|http://h/adb.zip|||2018-01-01|\nZooo|2.0.2018.6800|http://h/zooo|new kr|line1\\nline2|2018-09-01|x\n";
+        static string InfoUrl()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "# app|version|url|kr|en|date|extra\nADB|1.0.41|http://h/adb.zip|||2018-01-01|\n"
+                + "Zooo|2.0.2018.6800|http://h/zooo|new kr|line1\\nline2|2018-09-01|x\n");
+            return new Uri(file).AbsoluteUri;
+        }
 
         [Fact]
-        public void ParsePicksTheNamedApp()
+        public void UpdateInfoPicksTheNamedApp()
         {
             string ver, url, kr, en, date, extra;
-            Assert.True(MyUpdate.ParseUpdateInfo(Info, "zooo", out ver, out url, out kr, out en, out date, out extra));
+            Assert.True(MyUpdate.GetUpdateInfo2("zooo", InfoUrl(), out ver, out url, out kr, out en, out date, out extra));
             Assert.Equal("2.0.2018.6800", ver);
             Assert.Equal("http://h/zooo", url);
             Assert.Equal("line1\nline2", en);
-            Assert.False(MyUpdate.ParseUpdateInfo(Info, "CaptureOwl", out ver, out url, out kr, out en, out date, out extra));
+            Assert.False(MyUpdate.GetUpdateInfo2("CaptureOwl", InfoUrl(), out ver, out url, out kr, out en, out date, out extra));
+            Assert.False(MyUpdate.GetUpdateInfo2("Zooo", "http://127.0.0.1:9/none", out ver, out url, out kr, out en, out date, out extra));
+        }
+
+        [Fact]
+        public void UpdateIsAvailableOnlyForANewerBuild()
+        {
+            string ver = "", url = "", kr = "", en = "", date = "", extra = "";
+            Assert.True(MyUpdate.IsUpdateAvailable2("Zooo", InfoUrl(), 6721, ref ver, ref url, ref kr, ref en, ref date, ref extra));
+            Assert.False(MyUpdate.IsUpdateAvailable2("Zooo", InfoUrl(), 6800, ref ver, ref url, ref kr, ref en, ref date, ref extra));
+            Assert.Equal("2.0.2018.6800", ver);
+        }
+    }
+
+    public class INetTests
+    {
+        [Fact]
+        public void NetworkFailuresGiveEmptyReplyAndFalse()
+        {
+            Assert.Equal("", INet.SendRequestPost("http://127.0.0.1:9/write.php", "a=b"));
+            Assert.False(INet.DownloadFile("http://127.0.0.1:9/adb.zip", System.IO.Path.GetTempFileName()));
         }
     }
 }

@@ -99,7 +99,7 @@ namespace Lorleno
             sError = "error occurs: " + _ex.ToString();
          }
 
-        mProcess.Close();
+        if (mProcess != null) mProcess.Close();
       }
 
       public void ExecueteADB(String sArg, out String sResult, out String sError)
@@ -249,8 +249,8 @@ namespace Lorleno
          }
 
          mProcess.BeginOutputReadLine();
-         mProcess.WaitForExit();
-         mProcess.Close();
+         // Kill() from another thread may close and drop the process while this waits.
+         try { mProcess.WaitForExit(); mProcess.Close(); } catch (Exception) { }
          mProcess = null;
          fileStreamOutput.Flush();
          fileStreamOutput.Close();

@@ -3,6 +3,8 @@ using System.IO;
 using System.Text;
 using System.Drawing;
 using System.Collections;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using FenmeTec;
@@ -233,6 +235,7 @@ namespace Lorleno
                 tsbFullScreen.Checked = true;
             
             this.loadHelpText();
+            this.RefilterLogFile();
             this.loadEnglishControl();
         }
 
@@ -1163,5 +1166,491 @@ namespace Lorleno
 
             return false;
         }
+
+        #region Bookmark, memo and break list
+
+        /// <summary>
+        /// Bookmarks and memos of a log are kept beside it in a file named after it plus this.
+        /// </summary>
+        private const string BMARK_EXT = ".bmk";
+
+        public void BookmarkGoNext()
+        {
+            BookmarkGo(true);
+        }
+
+        public void BookmarkGoPrev()
+        {
+            BookmarkGo(false);
+        }
+
+        /// <summary>
+        /// Goes to the nearest visible bookmark after (or before) the focused line.
+        /// </summary>
+        private void BookmarkGo(bool bNext)
+        {
+            int cur = (FocusedItem != null) ? FocusedItem.id : (bNext ? 0 : int.MaxValue);
+            int target = -1;
+            foreach (string sId in mBookmarks.Keys)
+            {
+                BnLogPussItem puss = this[sId];
+                if (puss == null || !puss.visible) continue;
+                if (bNext ? (puss.id > cur && (target == -1 || puss.id < target)) : (puss.id < cur && puss.id > target))
+                    target = puss.id;
+            }
+            if (target != -1) gotoIdNearBy(target);
+        }
+
+        public void BookmarkClearAll()
+        {
+            mBookmarks.Clear();
+            SaveBookmarkNMemo();
+        }
+
+        /// <summary>
+        /// Saves the marks of this log and shows them in the break list, the list and the mark bar.
+        /// </summary>
+        public void SaveBookmarkNMemo()
+        {
+            SaveBookmarkNMemo(mLogFile, 0);
+            lvBreakList_Update();
+            myCache = null;
+            lvList.Invalidate();
+            gummyHairReDraw();
+        }
+
+        /// <summary>
+        /// Writes the marks for the log file; ids up to idOffset are left out and the rest are
+        /// moved down by it, e.g. a log cropped from line 101 gets line 150's mark as line 50.
+        /// One line per mark: "B id" or "M id memo", tab separated.
+        /// </summary>
+        public void SaveBookmarkNMemo(string file, int idOffset)
+        {
+            if (file == null || file.Length == 0) return;
+
+            ArrayList lines = new ArrayList();
+            foreach (string sId in mBookmarks.Keys)
+                if (int.Parse(sId) > idOffset) lines.Add("B\t" + (int.Parse(sId) - idOffset));
+            foreach (string sId in mMemos.Keys)
+                if (int.Parse(sId) > idOffset) lines.Add("M\t" + (int.Parse(sId) - idOffset) + "\t" + mMemos[sId]);
+
+            try
+            {
+                if (lines.Count == 0)
+                    File.Delete(file + BMARK_EXT);
+                else
+                    File.WriteAllLines(file + BMARK_EXT, (string[])lines.ToArray(typeof(string)));
+            }
+            catch (Exception ex)
+            {
+                pMain.printException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Reads the marks saved beside the log; marks of lines the log no longer has are dropped.
+        /// </summary>
+        private void LoadBookmarkNMemo()
+        {
+            mBookmarks.Clear();
+            mMemos.Clear();
+            if (!File.Exists(mLogFile + BMARK_EXT)) return;
+
+            foreach (string line in File.ReadAllLines(mLogFile + BMARK_EXT))
+            {
+                string[] sl = line.Split(new char[] { '\t' }, 3);
+                if (sl.Length < 2 || this[sl[1]] == null) continue;
+
+                if (sl[0] == "B")
+                    mBookmarks[sl[1]] = this[sl[1]].msg;
+                else if (sl[0] == "M" && sl.Length == 3)
+                    mMemos[sl[1]] = sl[2];
+            }
+        }
+
+        /// <summary>
+        /// Lists every bookmarked or memo line by line number; the image tells memo (0), bookmark
+        /// (1) or both (2).
+        /// </summary>
+        private void lvBreakList_Update()
+        {
+            ArrayList ids = new ArrayList();
+            foreach (string sId in mBookmarks.Keys)
+                ids.Add(int.Parse(sId));
+            foreach (string sId in mMemos.Keys)
+                if (!mBookmarks.Contains(sId)) ids.Add(int.Parse(sId));
+            ids.Sort();
+
+            lvBreakList.BeginUpdate();
+            lvBreakList.Items.Clear();
+            foreach (int id in ids)
+            {
+                string sId = id.ToString();
+                BnLogPussItem puss = this[sId];
+                if (puss == null) continue;
+
+                ListViewItem item = new ListViewItem(new string[] { sId, Convert.ToString(mMemos[sId]), puss.msg });
+                item.ImageIndex = mMemos.Contains(sId) ? (mBookmarks.Contains(sId) ? 2 : 0) : 1;
+                item.ToolTipText = puss.msg;
+                lvBreakList.Items.Add(item);
+            }
+            lvBreakList.EndUpdate();
+        }
+
+        private void lvBreakList_Resize(object sender, EventArgs e)
+        {
+            chBlMsg.Width = -2;
+        }
+
+        private void lvBreakList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lvBreakList.SelectedItems.Count == 0) return;
+            gotoIdNearBy(int.Parse(lvBreakList.SelectedItems[0].Text));
+        }
+
+        /// <summary>
+        /// The line column sorts as numbers, the others as text; a second click on the same column
+        /// reverses the order.
+        /// </summary>
+        private void lvBreakList_ColumnClick(object sender, ColumnClickEventArgs e)
+        {
+            LvColumnSorter sorter = (e.Column == chBlLine.Index) ? (LvColumnSorter)lvwColumnSorterNum : lvwColumnSorter;
+            sorter.Order = (sorter.SortColumn == e.Column && sorter.Order == SortOrder.Ascending) ? SortOrder.Descending : SortOrder.Ascending;
+            sorter.SortColumn = e.Column;
+            lvBreakList.ListViewItemSorter = sorter;
+            lvBreakList.Sort();
+        }
+
+        /// <summary>
+        /// Removes both the bookmark and the memo of the selected line.
+        /// </summary>
+        private void menuBreakListRemove_Click(object sender, EventArgs e)
+        {
+            if (lvBreakList.SelectedItems.Count == 0) return;
+            string sId = lvBreakList.SelectedItems[0].Text;
+            mBookmarks.Remove(sId);
+            mMemos.Remove(sId);
+            SaveBookmarkNMemo();
+        }
+
+        private void menuBreakListRemoveAllBMark_Click(object sender, EventArgs e)
+        {
+            BookmarkClearAll();
+        }
+
+        private void menuBreakListRemoveAllMemo_Click(object sender, EventArgs e)
+        {
+            mMemos.Clear();
+            SaveBookmarkNMemo();
+        }
+
+        /// <summary>
+        /// The memo is the first column, so editing a row's label (F2) edits its memo; an empty
+        /// memo removes it.
+        /// </summary>
+        private void lvList_AfterLabelEdit(object sender, LabelEditEventArgs e)
+        {
+            if (e.Label == null) return;
+
+            string sId = lvList.Items[e.Item].SubItems[chId.Index].Text;
+            if (e.Label.Trim().Length == 0)
+                mMemos.Remove(sId);
+            else
+                mMemos[sId] = e.Label;
+            SaveBookmarkNMemo();
+        }
+
+        private void checkShowBookmarks_CheckedChanged(object sender, EventArgs e)
+        {
+            bShowBookmarkOnly = checkShowBookmarks.Checked;
+            RefilterLogFile();
+        }
+
+        private void tsbToggleBmark_Click(object sender, EventArgs e)
+        {
+            BookmarkToggle();
+        }
+
+        private void tsbBmarkPrev_Click(object sender, EventArgs e)
+        {
+            BookmarkGoPrev();
+        }
+
+        private void tsbBmarkNext_Click(object sender, EventArgs e)
+        {
+            BookmarkGoNext();
+        }
+
+        #endregion
+
+        #region Mark bar (gummy hair)
+
+        private void initGummyHair()
+        {
+            penBlack = new Pen(Color.Black);
+            gummyHair_SetRegion();
+        }
+
+        /// <summary>
+        /// rContent is the bar's height, standing for all visible rows from top to bottom.
+        /// </summary>
+        private void gummyHair_SetRegion()
+        {
+            rContent = new Rectangle(4, 0, pnGummyHair.Width - 8, pnGummyHair.Height - 1);
+        }
+
+        /// <summary>
+        /// rScroll frames the part of the list that is on screen.
+        /// </summary>
+        private void gummyHairReDraw()
+        {
+            int count = lvListItemsCount();
+            rScroll = rContent;
+            try
+            {
+                if (count > 0 && lvList.TopItem != null)
+                {
+                    int page = lvList.ClientSize.Height / Math.Max(1, lvList.TopItem.Bounds.Height);
+                    rScroll.Y = gummyHair_RowToY(lvList.TopItem.Index, count);
+                    rScroll.Height = Math.Max(2, gummyHair_RowToY(Math.Min(count, lvList.TopItem.Index + page), count) - rScroll.Y);
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
+            pnGummyHair.Invalidate();
+        }
+
+        private int gummyHair_RowToY(int row, int count)
+        {
+            return rContent.Y + (int)((long)row * rContent.Height / count);
+        }
+
+        /// <summary>
+        /// Y of a line's mark; a line hidden by the filter is marked at the next visible row.
+        /// </summary>
+        private int gummyHair_IdToY(string sId, int count)
+        {
+            int row = mVisibleIndices.BinarySearch(int.Parse(sId) - 1);
+            if (row < 0) row = ~row;
+            return gummyHair_RowToY(Math.Min(row, count - 1), count);
+        }
+
+        /// <summary>
+        /// Memos are drawn red and bookmarks blue over a white bar.
+        /// </summary>
+        private void pnGummyHair_Paint(object sender, PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            int count = lvListItemsCount();
+
+            g.FillRectangle(brshWhite, rContent);
+            if (count > 0)
+            {
+                foreach (string sId in mMemos.Keys)
+                    g.FillRectangle(brshRed, rContent.X, gummyHair_IdToY(sId, count), rContent.Width, 2);
+                foreach (string sId in mBookmarks.Keys)
+                    g.FillRectangle(brshBlue, rContent.X, gummyHair_IdToY(sId, count), rContent.Width, 2);
+            }
+            g.DrawRectangle(penBlack, rScroll);
+        }
+
+        /// <summary>
+        /// Shows the row at the bar's y in the list.
+        /// </summary>
+        private void gummyHair_GoTo(int y)
+        {
+            int count = lvListItemsCount();
+            if (count == 0 || rContent.Height <= 0) return;
+            lvListEnsureVisible(Math.Max(0, (int)((long)(y - rContent.Y) * count / rContent.Height)));
+        }
+
+        private void pnGummyHair_MouseClick(object sender, MouseEventArgs e)
+        {
+            gummyHair_GoTo(e.Y);
+        }
+
+        /// <summary>
+        /// Dragging on the bar scrolls the list; the timer follows the mouse at most once per tick.
+        /// </summary>
+        private void pnGummyHair_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left) _bOnHairScroll = true;
+        }
+
+        private void pnGummyHair_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (_bOnHairScroll && !timerHairScroll.Enabled) timerHairScroll.Start();
+        }
+
+        private void pnGummyHair_MouseUp(object sender, MouseEventArgs e)
+        {
+            _bOnHairScroll = false;
+        }
+
+        private void timerHairScroll_Tick(object sender, EventArgs e)
+        {
+            timerHairScroll.Stop();
+            if (_bOnHairScroll) gummyHair_GoTo(pnGummyHair.PointToClient(Control.MousePosition).Y);
+        }
+
+        #endregion
+
+        #region Search, go to, crop, time sync
+
+        /// <summary>
+        /// Asks for the text to find (a regular expression, any case) and finds the next line.
+        /// </summary>
+        public void Search_ShowForm()
+        {
+            SimpleInputForm2 iForm = new SimpleInputForm2();
+            iForm.Text = "Search";
+            iForm.label1.Text = "Text to find (regular expression)";
+            iForm.btnBrowse.Visible = false;
+            if (search_rg != null) iForm.tbName.Text = search_rg.ToString();
+            iForm.ShowDialog();
+            if (!iForm.bIsOK || iForm.TextMsg.Length == 0) return;
+
+            try
+            {
+                search_rg = new Regex(iForm.TextMsg, RegexOptions.IgnoreCase);
+            }
+            catch (ArgumentException ex)
+            {
+                pMain.printText(ex.Message);
+                return;
+            }
+            Search_FindNext();
+        }
+
+        public void Search_FindNext()
+        {
+            Search_Find(1);
+        }
+
+        public void Search_FindPrev()
+        {
+            Search_Find(-1);
+        }
+
+        /// <summary>
+        /// Walks the visible rows from the focused one in the given direction to the next line that
+        /// matches; with no search yet, asks for one.
+        /// </summary>
+        private void Search_Find(int step)
+        {
+            if (search_rg == null)
+            {
+                Search_ShowForm();
+                return;
+            }
+
+            int count = lvListItemsCount();
+            int row = (lvList.FocusedItem != null) ? lvList.FocusedItem.Index : (step > 0 ? -1 : count);
+            for (int i = row + step; i >= 0 && i < count; i += step)
+            {
+                if (search_rg.IsMatch(this[(int)mVisibleIndices[i]].orgStr))
+                {
+                    lvListEnsureVisible(i);
+                    return;
+                }
+            }
+            pMain.StatusText = "Not found : " + search_rg;
+        }
+
+        private void tsbSearch_Click(object sender, EventArgs e)
+        {
+            Search_ShowForm();
+        }
+
+        private void tsbSearchPrev_Click(object sender, EventArgs e)
+        {
+            Search_FindPrev();
+        }
+
+        private void tsbSearchNext_Click(object sender, EventArgs e)
+        {
+            Search_FindNext();
+        }
+
+        /// <summary>
+        /// Asks for a line number or a time ("MM-dd HH:mm:ss.fff", seconds and milliseconds may be
+        /// left out) and goes there.
+        /// </summary>
+        public void tsbGoto_Click(object sender, EventArgs e)
+        {
+            SimpleInputForm2 iForm = new SimpleInputForm2();
+            iForm.Text = "Go to";
+            iForm.label1.Text = "Line number or time (MM-dd HH:mm:ss.fff)";
+            iForm.btnBrowse.Visible = false;
+            if (FocusedItem != null) iForm.tbName.Text = FocusedItem.id.ToString();
+            iForm.ShowDialog();
+            if (!iForm.bIsOK) return;
+
+            int id;
+            DateTime dt;
+            string s = iForm.TextMsg.Trim();
+            if (int.TryParse(s, out id))
+                gotoIdNearBy(id);
+            else if (DateTime.TryParseExact(s, new string[] { "MM-dd HH:mm:ss.fff", "MM-dd HH:mm:ss", "MM-dd HH:mm" },
+                    null, DateTimeStyles.AssumeLocal, out dt))
+                gotoIdNearBy(dt);
+        }
+
+        /// <summary>
+        /// Keeps the lines from the first to the last selected one as a new log beside this one,
+        /// with their marks, and opens it.
+        /// </summary>
+        public void tsbLogCrop_Click(object sender, EventArgs e)
+        {
+            if (mLogFile.Length == 0 || lvList.SelectedIndices.Count == 0) return;
+
+            int first = int.Parse(lvList.Items[lvList.SelectedIndices[0]].SubItems[chId.Index].Text);
+            int last = int.Parse(lvList.Items[lvList.SelectedIndices[lvList.SelectedIndices.Count - 1]].SubItems[chId.Index].Text);
+            string fn = Path.Combine(Path.GetDirectoryName(mLogFile), string.Format("crop{0}-{1}_{2}", first, last, mLogFileName));
+
+            SaveLogFile(mPussArray.GetRange(getPussItemIndex(first), last - first + 1), fn);
+            SaveBookmarkNMemo(fn, first - 1);
+            OpenLogFiles(new string[] { fn });
+        }
+
+        /// <summary>
+        /// Brings every other open log viewer to the time of the focused line.
+        /// </summary>
+        private void tsbTimeSync_Click(object sender, EventArgs e)
+        {
+            DateTime dt;
+            BnLogPussItem puss = FocusedItem;
+            if (puss == null || !DateTime.TryParseExact(puss.date + " " + puss.time, "MM-dd HH:mm:ss.fff",
+                    null, DateTimeStyles.AssumeLocal, out dt))
+                return;
+
+            foreach (Form f in pMain.MdiChildren)
+            {
+                if (f != this && f is BnLogPussForm)
+                    (f as BnLogPussForm).gotoIdNearBy(dt);
+            }
+        }
+
+        /// <summary>
+        /// Checked: the filter words are set aside so the focused line is seen among all its
+        /// neighbours; unchecked: the words in the boxes apply again.
+        /// </summary>
+        private void tsbAround_Click(object sender, EventArgs e)
+        {
+            if (tsbAround.Checked)
+            {
+                sWordShow = sWordHide = sTagShow = sTagHide = sPidShow = sPidHide = sTidShow = sTidHide = "";
+                slWordShow = slWordHide = slTagShow = slTagHide = new string[] { "" };
+            }
+            else
+            {
+                updateFilterKeyWords();
+            }
+            RefilterLogFile();
+        }
+
+        #endregion
     }
 }

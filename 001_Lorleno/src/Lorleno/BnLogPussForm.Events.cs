@@ -146,6 +146,8 @@ namespace Lorleno
 
         private void lvList_Resize(object sender, EventArgs e)
         {
+            // Mono may scale the form inside InitializeComponent, before the lists exist.
+            if (mVisibleIndices == null) return;
             gummyHair_SetRegion();
             gummyHairReDraw();
         }
@@ -208,10 +210,10 @@ namespace Lorleno
 
             selected = lvList.SelectedIndices.Contains(e.ItemIndex);
 
-            // set background
+            // set background (only on a change: each set invalidates the row, which paints again)
             if (selected)
             {
-                e.SubItem.BackColor = SystemColors.MenuHighlight;
+                if (e.SubItem.BackColor != SystemColors.MenuHighlight) e.SubItem.BackColor = SystemColors.MenuHighlight;
             }
             else
             {
@@ -220,15 +222,15 @@ namespace Lorleno
                 // stay attached to the line after refiltering changes the row positions.
                 if (mBookmarks.Contains(sId))
                 {
-                    e.SubItem.BackColor = Color.LightBlue;
+                    if (e.SubItem.BackColor != Color.LightBlue) e.SubItem.BackColor = Color.LightBlue;
                 }
                 else if (mMemos.Contains(sId))
                 {
-                    e.SubItem.BackColor = Color.LightPink;
+                    if (e.SubItem.BackColor != Color.LightPink) e.SubItem.BackColor = Color.LightPink;
                 }
                 else
                 {
-                    e.SubItem.BackColor = Color.White;
+                    if (e.SubItem.BackColor != Color.White) e.SubItem.BackColor = Color.White;
                 }
             }
 
@@ -1318,6 +1320,266 @@ namespace Lorleno
 
 
             gummyHairReDraw();
+        }
+
+        #endregion
+
+        #region Virtual list
+
+        /// <summary>
+        /// Builds the row for a visible index; cells follow the column order memo, line, date,
+        /// time, priority, PID, TID, tag, message, and Tag holds the priority for drawing.
+        /// </summary>
+        private ListViewItem lvListMakeItem(int index)
+        {
+            BnLogPussItem puss = this[(index < mVisibleIndices.Count) ? (int)mVisibleIndices[index] : index];
+            string sId = puss.id.ToString();
+            ListViewItem item = new ListViewItem(new string[] { Convert.ToString(mMemos[sId]), sId,
+                puss.date, puss.time, puss.pri, puss.pid, puss.tid, puss.tag, puss.msg });
+            item.Tag = puss.pri;
+            return item;
+        }
+
+        private void lvList_RetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e)
+        {
+            if (myCache != null && e.ItemIndex >= firstItem && e.ItemIndex < firstItem + myCache.Length)
+                e.Item = myCache[e.ItemIndex - firstItem];
+            else
+                e.Item = lvListMakeItem(e.ItemIndex);
+        }
+
+        private void lvList_CacheVirtualItems(object sender, CacheVirtualItemsEventArgs e)
+        {
+            if (myCache != null && e.StartIndex >= firstItem && e.EndIndex < firstItem + myCache.Length)
+                return;
+
+            firstItem = e.StartIndex;
+            myCache = new ListViewItem[e.EndIndex - e.StartIndex + 1];
+            for (int i = 0; i < myCache.Length; i++)
+                myCache[i] = lvListMakeItem(firstItem + i);
+        }
+
+        private void lvList_OnScroll(object sender, ScrollEventArgs e)
+        {
+            gummyHairReDraw();
+        }
+
+        /// <summary>
+        /// Turns a line id into its zero-based position in mPussArray, or -1 when no line has it.
+        /// </summary>
+        private int getPussItemIndex(int id)
+        {
+            if (Length == 0) return -1;
+            int index = id - this[0].id;
+            return (index < 0 || index >= Length) ? -1 : index;
+        }
+
+        private int getPussItemIndex(string id)
+        {
+            int n;
+            return int.TryParse(id, out n) ? getPussItemIndex(n) : -1;
+        }
+
+        #endregion
+
+        #region Filter & highlight boxes
+
+        private void btnClearFilterWord_Click(object sender, EventArgs e)
+        {
+            tbWordShow.Text = tbWordHide.Text = "";
+        }
+
+        private void btnClearFilterTag_Click(object sender, EventArgs e)
+        {
+            tbTagShow.Text = tbTagHide.Text = "";
+        }
+
+        private void btnClearFilterPid_Click(object sender, EventArgs e)
+        {
+            tbPidShow.Text = tbPidHide.Text = "";
+        }
+
+        private void btnClearFilterTid_Click(object sender, EventArgs e)
+        {
+            tbTidShow.Text = tbTidHide.Text = "";
+        }
+
+        private void btnClearHilight_Click(object sender, EventArgs e)
+        {
+            tbHlight1.Text = tbHlight2.Text = tbHlight3.Text = tbHlight4.Text = "";
+        }
+
+        /// <summary>
+        /// A label click picks the text colour of its highlight (H1..H4); the colour is stored as
+        /// SetPuss_Hilight1..4.
+        /// </summary>
+        private void lbHilight_Click(object sender, EventArgs e)
+        {
+            Label lb = (Label)sender;
+            colorDlg.Color = lb.ForeColor;
+            if (colorDlg.ShowDialog(this) != DialogResult.OK) return;
+
+            lb.ForeColor = colorDlg.Color;
+            regKey.SetValue("SetPuss_Hilight" + lb.Text.Substring(1), lb.ForeColor.ToArgb());
+            lvList_DrawSubItem_prepare();
+            lvList.Invalidate();
+        }
+
+        /// <summary>
+        /// Highlights need no refilter, only a redraw; sHilightAll joins the four boxes with '|'.
+        /// </summary>
+        private void tbHlight_TextChanged(object sender, EventArgs e)
+        {
+            sHlight1 = tbHlight1.Text;
+            sHlight2 = tbHlight2.Text;
+            sHlight3 = tbHlight3.Text;
+            sHlight4 = tbHlight4.Text;
+            slHlight1 = sHlight1.Split('|');
+            slHlight2 = sHlight2.Split('|');
+            slHlight3 = sHlight3.Split('|');
+            slHlight4 = sHlight4.Split('|');
+            // Keys are trimmed as _StringIndexOf trims them, so the colour lookup finds them.
+            foreach (string[] sl in new string[][] { slHlight1, slHlight2, slHlight3, slHlight4 })
+                for (int i = 0; i < sl.Length; i++) sl[i] = sl[i].Trim();
+            sHilightAll = (sHlight1 + "|" + sHlight2 + "|" + sHlight3 + "|" + sHlight4).Trim('|');
+            slHlightAll = sHilightAll.Split('|');
+
+            lvList.Invalidate();
+            timerSaveMru.Stop();
+            timerSaveMru.Start();
+        }
+
+        #endregion
+
+        #region List context menu
+
+        /// <summary>
+        /// Remembers the cell under the mouse for the column copy and the add-to-filter items.
+        /// </summary>
+        private void contextListView_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            ListViewHitTestInfo info = lvList.HitTest(lvList.PointToClient(Control.MousePosition));
+            clvSelectedText = (info.SubItem == null) ? "" : info.SubItem.Text;
+            if (info.SubItem != null) clvSelectedCol = info.Item.SubItems.IndexOf(info.SubItem);
+        }
+
+        private void menuLvListCopyLines_Click(object sender, EventArgs e)
+        {
+            lvList_CopySelLines();
+        }
+
+        public void menuLvListCopyColumn_Click(object sender, EventArgs e)
+        {
+            StringBuilder buffer = new StringBuilder();
+            foreach (int ind in lvList.SelectedIndices)
+            {
+                buffer.Append(lvList.Items[ind].SubItems[clvSelectedCol].Text);
+                buffer.Append("\r\n");
+            }
+
+            copyToClipboard(buffer.ToString());
+            pMain.StatusText = "Selected column is copied.";
+        }
+
+        private void menuLvListAddFilterShow_Click(object sender, EventArgs e)
+        {
+            addToFilter(tbWordShow, tbTagShow, tbPidShow, tbTidShow);
+        }
+
+        private void menuLvListAddFilterHide_Click(object sender, EventArgs e)
+        {
+            addToFilter(tbWordHide, tbTagHide, tbPidHide, tbTidHide);
+        }
+
+        /// <summary>
+        /// Appends the clicked cell's text to the box of its column (tag, PID, TID, else word) as
+        /// one more '|' key.
+        /// </summary>
+        private void addToFilter(Control word, Control tag, Control pid, Control tid)
+        {
+            if (clvSelectedText.Length == 0) return;
+
+            Control tb = word;
+            if (clvSelectedCol == chTag.Index) tb = tag;
+            else if (clvSelectedCol == chPid.Index) tb = pid;
+            else if (clvSelectedCol == chTid.Index) tb = tid;
+
+            tb.Text = (tb.Text.Length > 0) ? tb.Text + "|" + clvSelectedText : clvSelectedText;
+        }
+
+        private void lvList_DoubleClick(object sender, EventArgs e)
+        {
+            BookmarkToggle();
+        }
+
+        #endregion
+
+        #region View
+
+        private void tsbRefilter_Click(object sender, EventArgs e)
+        {
+            updateFilterKeyWords();
+            RefilterLogFile();
+        }
+
+        private void tsbShowGrid_CheckStateChanged(object sender, EventArgs e)
+        {
+            lvList.GridLines = tsbShowGrid.Checked;
+            Reg.SettingValue_SET("SetPuss_ShowGrid", tsbShowGrid.Checked.ToString());
+        }
+
+        private void tsbFullScreen_CheckedChanged(object sender, EventArgs e)
+        {
+            pMain.showFullScreen(tsbFullScreen.Checked);
+        }
+
+        /// <summary>
+        /// The splitter keeps the focus after a drag; it goes back to the list.
+        /// </summary>
+        private void splitCont_SplitterMoved(object sender, SplitterEventArgs e)
+        {
+            lvList.Focus();
+        }
+
+        /// <summary>
+        /// A colour of the list's scheme: the stored value, else the default below.
+        /// </summary>
+        public Color GetThemeColor(string valueName)
+        {
+            return Color.FromArgb((int)regKey.GetValue(valueName, GetThemeColorDefault(valueName).ToArgb()));
+        }
+
+        /// <summary>
+        /// The colours the list draws with when nothing is stored (see lvList_DrawSubItem_prepare
+        /// and the highlight labels).
+        /// </summary>
+        public Color GetThemeColorDefault(string valueName)
+        {
+            switch (valueName)
+            {
+                case "SetPuss_ColorNormal": return Color.Black;
+                case "SetPuss_ColorNormalBg": return Color.White;
+                case "SetPuss_ColorFilter": return Color.Red;
+                case "SetPuss_ColorSelect": return Color.White;
+                case "SetPuss_ColorSelectBg": return SystemColors.MenuHighlight;
+                case "SetPuss_ColorBookmarkBg": return Color.LightBlue;
+                case "SetPuss_ColorMemoBg": return Color.LightPink;
+                case "SetPuss_ColorPriF": return Color.Purple;
+                case "SetPuss_ColorPriE": return Color.Red;
+                case "SetPuss_ColorPriW": return Color.Firebrick;
+                case "SetPuss_ColorPriI": return Color.DarkGreen;
+                case "SetPuss_ColorPriD": return Color.Blue;
+                case "SetPuss_ColorPriV": return Color.Black;
+                case "SetPuss_ColorHilight1": return Color.FromArgb(192, 0, 0);
+                case "SetPuss_ColorHilight2": return Color.MidnightBlue;
+                case "SetPuss_ColorHilight3": return Color.Maroon;
+                case "SetPuss_ColorHilight4": return Color.White;
+                case "SetPuss_ColorHilightBg1": return Color.FromArgb(255, 255, 128);
+                case "SetPuss_ColorHilightBg2": return Color.FromArgb(128, 255, 255);
+                case "SetPuss_ColorHilightBg3": return Color.FromArgb(128, 255, 128);
+                case "SetPuss_ColorHilightBg4": return Color.Black;
+            }
+            return Color.Black;
         }
 
         #endregion

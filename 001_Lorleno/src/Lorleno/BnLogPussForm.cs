@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
@@ -126,7 +127,7 @@ namespace Lorleno {
 		private ToolStripButton			tsbShowGrid;
 		private Button					btnClearFilterTag;
 		private Button					btnClearFilterWord;
-		private ListViewEx				lvList;
+		public ListViewEx				lvList;
 		private DoubleBufferedPanel		pnGummyHair;
 		private System.Windows.Forms.Timer	timerHairScroll;
 		public ToolStripButton			tsbFullScreen;
@@ -289,6 +290,132 @@ namespace Lorleno {
 		#region Byte-wise reader Worker
 
 		private bool bgwReader_bClearList;
+
+		/// <summary>
+		/// While capturing or tailing, each tick has the reader look at the log file's size; the
+		/// list is fed only when the file has grown.
+		/// </summary>
+		private void timerReadLog_Tick (object sender, EventArgs e) {
+			if( !bgwReader.IsBusy && mLogFile.Length > 0 )
+				bgwReader.RunWorkerAsync( mLogFile );
+		}
+
+		private void bgwReader_DoWork (object sender, DoWorkEventArgs e) {
+			FileInfo fi = new FileInfo( (string)e.Argument );
+			e.Result = fi.Exists ? fi.Length : 0L;
+		}
+
+		/// <summary>
+		/// Runs on the UI thread: a pending Clear empties the list first, then only the new bytes
+		/// of the file are read.
+		/// </summary>
+		private void bgwReader_RunWorkerCompleted (object sender, RunWorkerCompletedEventArgs e) {
+			if( bgwReader_bClearList ) {
+				bgwReader_bClearList = false;
+				lvListItemsClear();
+				mVisibleIndices.Clear();
+				mPussArray.Clear();
+				lastReadLine = 0;
+			}
+			if( timerReadLog.Enabled && (long)e.Result > lastReadPosition )
+				ReloadLogFile( false );
+		}
+
+		#endregion
+
+		#region Capture (adb logcat into a file)
+
+		/// <summary>
+		/// Captures the chosen log type of the selected device into a new file named after the
+		/// type (see Log_InferenceLogTypeByName) and opens that file as it grows.
+		/// </summary>
+		private void tsbStart_Click (object sender, EventArgs e) {
+			string[] args = { "logcat -v threadtime -b main -b system", "logcat -v threadtime -b main", "logcat -v threadtime -b system",
+				"shell cat /proc/kmsg", "logcat -v threadtime -b events", "logcat -v threadtime -b radio",
+				"logcat -v threadtime -b main -b system -b radio -b events", "shell cat /d/tzdbg/qsee_log", "" };
+			string[] names = { "mainsys", "main", "system", "kernel", "events", "radio", "mainsysradevt", "qsee", "user" };
+			int type = tscbLogType.SelectedIndex;
+
+			if( type == 8 ) {
+				SimpleInputForm2 iForm = new SimpleInputForm2();
+				iForm.Text = "User_Defined";
+				iForm.label1.Text = "adb arguments of the log to capture";
+				iForm.btnBrowse.Visible = false;
+				iForm.tbName.Text = Reg.SettingValue_GET( "SetPuss_UserLogCmd", args[0] );
+				iForm.ShowDialog();
+				if( !iForm.bIsOK || iForm.TextMsg.Trim().Length == 0 )
+					return;
+				Reg.SettingValue_SET( "SetPuss_UserLogCmd", args[8] = iForm.TextMsg.Trim() );
+			}
+
+			sBgwArg = (curDevice.Length > 0 ? "-s " + curDevice + " " : "") + args[type];
+			sBgwOut = Path.Combine( Application.StartupPath, "PussADB_" + DateTime.Now.ToString( "yyyyMMdd_HHmmss" ) + "_" + names[type] + ".log" );
+			File.Create( sBgwOut ).Close();
+			OpenLogFile( sBgwOut );
+
+			IsRecording = true;
+			tsbPause.Checked = tsbTail.Checked = false;
+			timerReadLog.Start();
+			bgwAdb.RunWorkerAsync();
+		}
+
+		/// <summary>
+		/// The capture goes on into the file; only the view is held until PAUSE is pressed again.
+		/// </summary>
+		private void tsbPause_Click (object sender, EventArgs e) {
+			tsbPause.Checked = timerReadLog.Enabled;
+			timerReadLog.Enabled = !tsbPause.Checked;
+		}
+
+		/// <summary>
+		/// Ends adb and reads what is left, so the capture file stays open as an ordinary log.
+		/// </summary>
+		private void tsbStop_Click (object sender, EventArgs e) {
+			stopAdbWorker();
+			ReloadLogFile( false );
+		}
+
+		/// <summary>
+		/// Empties the view and the device's log buffer; the capture file keeps its lines.
+		/// </summary>
+		private void tsbClear_Click (object sender, EventArgs e) {
+			ShellLib.GetInstance().ExecueteADB( (curDevice.Length > 0 ? "-s " + curDevice + " " : "") + "logcat -c", out sBgwResult, out sBgwError );
+			bgwReader_bClearList = true;
+			timerReadLog_Tick( sender, e );
+		}
+
+		/// <summary>
+		/// Toggles following the open log file as it grows on disk.
+		/// </summary>
+		private void tsbTail_Click (object sender, EventArgs e) {
+			timerReadLog.Enabled = tsbTail.Checked = !tsbTail.Checked;
+		}
+
+		/// <summary>
+		/// The chosen type is what the next START captures, and the next window starts with it.
+		/// </summary>
+		private void tscbLogType_SelectedIndexChanged (object sender, EventArgs e) {
+			Reg.SettingValue_SET( "SetPuss_LogType", tscbLogType.SelectedIndex.ToString() );
+		}
+
+		private void bgwAdb_DoWork (object sender, DoWorkEventArgs e) {
+			mShellLib.AdbLogcatAsync( sBgwArg, sBgwOut, out sBgwResult, out sBgwError );
+		}
+
+		/// <summary>
+		/// adb ended by itself (device gone, or a one-shot command such as cat): stop as STOP does.
+		/// </summary>
+		private void bgwAdb_RunWorkerCompleted (object sender, RunWorkerCompletedEventArgs e) {
+			if( IsRecording )
+				tsbStop_Click( sender, e );
+		}
+
+		private void stopAdbWorker () {
+			timerReadLog.Stop();
+			IsRecording = false;
+			mShellLib.Kill();
+			bgwAdb.CancelAsync();
+		}
 
 		#endregion
 

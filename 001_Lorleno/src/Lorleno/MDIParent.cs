@@ -26,8 +26,10 @@ namespace Lorleno
         public String deviceName = "";
         public CheckLicense mLicense = new CheckLicense();
 
-        [System.Runtime.InteropServices.DllImport("user32.dll")]
-        public static extern bool LockWindowUpdate(IntPtr hWndLock);
+        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "LockWindowUpdate")]
+        static extern bool LockWindowUpdate_user32(IntPtr hWndLock);
+        // user32 exists on Windows only; elsewhere tab switches are drawn unlocked.
+        public static bool LockWindowUpdate(IntPtr hWndLock) { return Environment.OSVersion.Platform == PlatformID.Win32NT && LockWindowUpdate_user32(hWndLock); }
 
         private System.ComponentModel.IContainer components = null;
 
@@ -1352,7 +1354,7 @@ namespace Lorleno
                 this.WindowState = FormWindowState.Maximized;
             }
 
-            Utils.ADB_EXE = Reg.SettingValue_GET("SetPuss_AdbExeCmd", "adb.exe");
+            Utils.ADB_EXE = ShellLib.ADB_EXE = Reg.SettingValue_GET("SetPuss_AdbExeCmd", "adb.exe");
         }
 
         ShellLib mShellLib = null;
@@ -1711,7 +1713,7 @@ namespace Lorleno
             {
                 LockWindowUpdate(this.Handle);
                 Form form = (Form)(this.tabForms.SelectedTab.Tag);
-                form.Select();
+                if (form != ActiveMdiChild) form.Select();
                 LockWindowUpdate(IntPtr.Zero);
             }
         }
@@ -2498,6 +2500,7 @@ namespace Lorleno
             if (!checkChildType(typeof(BnLogPussForm)))
                 return;
             BnLogPussForm form = ActiveMdiChild as BnLogPussForm;
+            form.menuLvListCopyColumn_Click(null, null);
         }
 
         private void menuGoto_Click(object sender, EventArgs e)
@@ -2562,7 +2565,7 @@ namespace Lorleno
                     return;
                 }
                 Reg.SettingValue_SET("SetPuss_AdbExeCmd", trimAdb);
-                Utils.ADB_EXE = trimAdb;
+                Utils.ADB_EXE = ShellLib.ADB_EXE = trimAdb;
             }
         }
 

@@ -159,7 +159,7 @@ namespace ToolManager
             // A missing file leaves the current list untouched and raises no error.
             if (File.Exists(strFile))
             {
-                Lorleno.ToolManager.ToolInfo TI = new Lorleno.ToolManager.ToolInfo();
+                ToolInfo TI = new ToolInfo();
                 TI.ReadXml(strFile, XmlReadMode.IgnoreSchema);
 
                 int n;
@@ -175,7 +175,7 @@ namespace ToolManager
                         toolList.Add(new Tool());
                     }
                 }
-                foreach (Lorleno.ToolManager.ToolInfo.ToolDataRow row in TI.ToolData.Rows)
+                foreach (ToolInfo.ToolDataRow row in TI.ToolData.Rows)
                 {
                     Tool tool = new Tool(row.Title,
                                      row.Command,
@@ -192,7 +192,7 @@ namespace ToolManager
                     {
                         // A fixed tool with no saved override keeps the Index from its own file.
                         // That can overwrite a user tool at the same position.
-                        Lorleno.ToolManager.ToolInfo.FixedToolRow fr = mFixedToolInfo[tool.Title] as Lorleno.ToolManager.ToolInfo.FixedToolRow;
+                        ToolInfo.FixedToolRow fr = mFixedToolInfo[tool.Title] as ToolInfo.FixedToolRow;
                         if (fr != null)
                         {
                             nIndex = fr.Index;
@@ -216,7 +216,7 @@ namespace ToolManager
                 if (!bFixedTools)
                 {
                     mFixedToolInfo.Clear();
-                    foreach (Lorleno.ToolManager.ToolInfo.FixedToolRow fixedRow in TI.FixedTool.Rows)
+                    foreach (ToolInfo.FixedToolRow fixedRow in TI.FixedTool.Rows)
                     {
                         // A duplicate fixed-tool title in the file makes Hashtable.Add throw
                         // partway through loading.
@@ -232,7 +232,7 @@ namespace ToolManager
             if (strFile == null || strFile.CompareTo(string.Empty) == 0)
                 return;
 
-            Lorleno.ToolManager.ToolInfo TI = new Lorleno.ToolManager.ToolInfo();
+            ToolInfo TI = new ToolInfo();
             int n = 0;
             foreach (Tool tool in toolList)
             {
@@ -240,7 +240,7 @@ namespace ToolManager
                 // in the fixed-tools file.
                 if (tool.Locked)
                 {
-                    Lorleno.ToolManager.ToolInfo.FixedToolRow toolRow = TI.FixedTool.NewFixedToolRow();
+                    ToolInfo.FixedToolRow toolRow = TI.FixedTool.NewFixedToolRow();
                     toolRow.Title = tool.Title;
                     toolRow.ImageIndex = tool.ImageIndex;
                     toolRow.ShortcutKey = (int)tool.ShortcutKey;
@@ -250,7 +250,7 @@ namespace ToolManager
                 }
                 else
                 {
-                    Lorleno.ToolManager.ToolInfo.ToolDataRow toolRow = TI.ToolData.NewToolDataRow();
+                    ToolInfo.ToolDataRow toolRow = TI.ToolData.NewToolDataRow();
                     toolRow.Title = tool.Title;
                     toolRow.Command = tool.Command;
                     toolRow.Arguments = tool.Args;

@@ -1,0 +1,30 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
+namespace Dornelio
+{
+    /// <summary>
+    /// Sorts list view items by the text of one column.
+    /// </summary>
+    public class ListViewColumnSorter : IComparer
+    {
+        public int SortColumn = 0;
+        public SortOrder Order = SortOrder.None;
+        private CaseInsensitiveComparer comparer = new CaseInsensitiveComparer();
+
+        public int Compare(object x, object y)
+        {
+            ListViewItem itemX = (ListViewItem)x;
+            ListViewItem itemY = (ListViewItem)y;
+
+            int result = comparer.Compare(itemX.SubItems[SortColumn].Text, itemY.SubItems[SortColumn].Text);
+
+            if (Order == SortOrder.Ascending)
+                return result;
+            else if (Order == SortOrder.Descending)
+                return -result;
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,388 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DreamyUtils;
+using Lorleno;
+using Xunit;
+
+[CollectionDefinition("Zooo")]
+public class ZoooCollection : ICollectionFixture<ZoooFixture>
+{
+}
+
+/// <summary>
+/// Starts Zooo's main window as Program.Main does, behind the shareware licence written by
+/// CheckLicense.RegisterShareware(), and answers the dialogs it opens. As the "Zooo" collection
+/// fixture it keeps one main window open (Main, started again if a test closed it); the static
+/// members start and close more.
+/// Dialogs: Answer&lt;T&gt; / AnswerMessage handle the next one; any other message box is noted in
+/// Messages and closed, BuyThisPlzForm is counted in BuyFormsShown and closed, and the About
+/// box of the first start after an update is closed.
+/// Servers: Servers() starts stubs/servers.py (HTTP proxy on a free port, set as http_proxy for
+/// this process; mail sink on the port of this project's App.config); Records(kind) lists what
+/// it recorded.
+/// </summary>
+public class ZoooFixture : IDisposable
+{
+    public const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+    public const int SmtpPort = 2526;
+
+    MDIParent main;
+
+    public MDIParent Main
+    {
+        get
+        {
+            if (main == null || main.IsDisposed)
+                main = Start();
+            return main;
+        }
+    }
+
+    public void Dispose()
+    {
+        Close(main);
+        StopServers();
+    }
+
+    // ---- the main window ----
+
+    static ZoooFixture()
+    {
+        StubEnv.Init();
+        Reg.AppName = "Zooo";
+        // The licence file lies two folders above Application.LocalUserAppDataPath: keep it in a
+        // folder of this run.
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "zooo-test-data-" + Process.GetCurrentProcess().Id));
+        HttpPort = FreePort();
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + HttpPort);
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + HttpPort);
+        AppDomain.CurrentDomain.ProcessExit += delegate { StopServers(); };
+    }
+
+    /// <summary>
+    /// Writes the shareware licence file (unless told not to), then creates and shows the main
+    /// window and pumps until it has loaded and listed the devices, or closed itself.
+    /// </summary>
+    public static MDIParent Start(bool shareware = true, string[] files = null)
+    {
+        Reg.AppName = "Zooo";
+        StartWatcher();
+        if (shareware)
+            new CheckLicense().RegisterShareware();
+
+        MDIParent form = new MDIParent();
+        if (files != null)
+        {
+            form.startOption.type = "LogPuss";
+            form.startOption.files = files;
+        }
+        Answer<AboutForm>(f => f.Close(), persistent: false, tag: "start");
+        form.Show();
+        StubEnv.PumpUntil(() => form.IsDisposed || Loaded(form), 20000);
+        Forget("start");
+        return form;
+    }
+
+    /// <summary>
+    /// True once Load and Shown have run and the device refresh has answered.
+    /// </summary>
+    public static bool Loaded(MDIParent form)
+    {
+        if (form.IsDisposed || !form.Visible)
+            return false;
+        TextBox output = Get<TextBox>(form, "tbOutput");
+        System.ComponentModel.BackgroundWorker bgw = Get<System.ComponentModel.BackgroundWorker>(form, "bgwAdb");
+        ToolStripComboBox devices = Get<ToolStripComboBox>(form, "tscbDevices");
+        return output.Text.StartsWith("Zooo ADB Helper Ready.") && !bgw.IsBusy && devices.Items.Count > 0;
+    }
+
+    /// <summary>
+    /// Closes the window (a shareware session answers BuyThisPlzForm) and pumps until it is gone.
+    /// </summary>
+    public static void Close(Form form)
+    {
+        if (form == null || form.IsDisposed)
+            return;
+        StartWatcher();
+        form.Close();
+        StubEnv.PumpUntil(() => form.IsDisposed, 10000);
+    }
+
+    /// <summary>
+    /// Runs Program.Main(args) as Zooo.exe does; once its main window has loaded (or when it is
+    /// gone) whileRunning gets it, then the window is closed unless whileRunning ended the
+    /// program. The crash handlers Main adds are taken off again afterwards.
+    /// </summary>
+    public static void RunMain(string[] args, Action<MDIParent> whileRunning, int timeoutMs = 30000)
+    {
+        Type program = typeof(MDIParent).Assembly.GetType("Lorleno.Program");
+        Exception failure = null;
+        MDIParent seen = null;
+        List<MDIParent> before = Application.OpenForms.OfType<MDIParent>().ToList();
+        Stopwatch sw = Stopwatch.StartNew();
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        timer.Interval = 50;
+        timer.Tick += delegate
+        {
+            MDIParent form = seen ?? Application.OpenForms.OfType<MDIParent>().FirstOrDefault(f => !before.Contains(f));
+            if (form != null)
+                seen = form;
+            bool gone = seen != null && seen.IsDisposed;
+            if (!gone && (seen == null || !Loaded(seen)) && sw.ElapsedMilliseconds < timeoutMs)
+                return;
+            timer.Stop();
+            try
+            {
+                if (sw.ElapsedMilliseconds >= timeoutMs && !gone)
+                    throw new TimeoutException("Zooo's main window did not load.");
+                whileRunning(seen);
+            }
+            catch (Exception ex)
+            {
+                failure = ex;
+            }
+            if (seen != null && !seen.IsDisposed)
+                seen.Close();
+            else if (seen == null)
+                Application.Exit();
+        };
+
+        Reg.AppName = "Zooo";
+        StartWatcher();
+        timer.Start();
+        try
+        {
+            program.GetMethod("Main", Any).Invoke(null, new object[] { args });
+        }
+        finally
+        {
+            timer.Dispose();
+            Reg.AppName = "Zooo";
+            Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(
+                typeof(ThreadExceptionEventHandler), program.GetMethod("Application_ThreadException", Any));
+            AppDomain.CurrentDomain.UnhandledException -= (UnhandledExceptionEventHandler)Delegate.CreateDelegate(
+                typeof(UnhandledExceptionEventHandler), program.GetMethod("CurrentDomain_UnhandledException", Any));
+        }
+        if (failure != null)
+            throw new Exception("While Zooo ran: " + failure.Message, failure);
+    }
+
+    // ---- dialogs ----
+
+    class Handler
+    {
+        public Func<Form, bool> Match;
+        public Action<Form> Act;
+        public bool Persistent;
+        public string Tag;
+    }
+
+    static readonly List<Handler> handlers = new List<Handler>();
+    static readonly List<Form> handled = new List<Form>();
+    [ThreadStatic] static System.Windows.Forms.Timer watcher;
+
+    /// <summary>Texts of the message boxes no handler answered (closed with Cancel).</summary>
+    public static readonly List<string> Messages = new List<string>();
+    public static int BuyFormsShown;
+
+    /// <summary>
+    /// Runs answer on the next open form of type T (on every one if persistent).
+    /// </summary>
+    public static void Answer<T>(Action<T> answer, bool persistent = false, string tag = null) where T : Form
+    {
+        AddHandler(new Handler { Match = f => f is T, Act = f => answer((T)f), Persistent = persistent, Tag = tag });
+    }
+
+    /// <summary>
+    /// Answers the next message box: answer gets its text and returns the button pressed.
+    /// </summary>
+    public static void AnswerMessage(Func<string, DialogResult> answer)
+    {
+        AddHandler(new Handler
+        {
+            Match = IsMessageBox,
+            Act = f => f.DialogResult = answer(MessageText(f)),
+        });
+    }
+
+    public static void Forget(string tag)
+    {
+        lock (handlers)
+            handlers.RemoveAll(h => h.Tag == tag);
+    }
+
+    static bool IsMessageBox(Form f)
+    {
+        return f.GetType().Name == "MessageBoxForm";
+    }
+
+    static string MessageText(Form f)
+    {
+        return (string)f.GetType().GetField("msgbox_text", Any).GetValue(f);
+    }
+
+    static void AddHandler(Handler h)
+    {
+        lock (handlers)
+            handlers.Add(h);
+        StartWatcher();
+    }
+
+    static void StartWatcher()
+    {
+        if (watcher != null)
+            return;
+        watcher = new System.Windows.Forms.Timer();
+        watcher.Interval = 50;
+        watcher.Tick += delegate { AnswerDialogs(); };
+        watcher.Start();
+    }
+
+    static void AnswerDialogs()
+    {
+        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+        {
+            if (!f.Visible || f.IsDisposed || handled.Contains(f))
+                continue;
+            Handler h;
+            lock (handlers)
+                h = handlers.FirstOrDefault(x => x.Match(f));
+            if (h != null)
+            {
+                if (!h.Persistent)
+                    lock (handlers)
+                        handlers.Remove(h);
+            }
+            else if (f is BuyThisPlzForm)
+            {
+                h = new Handler { Act = x => { BuyFormsShown++; x.Close(); } };
+            }
+            else if (IsMessageBox(f))
+            {
+                h = new Handler { Act = x => { Messages.Add(MessageText(x)); x.DialogResult = DialogResult.Cancel; } };
+            }
+            else
+            {
+                continue;
+            }
+            handled.Add(f);
+            handled.RemoveAll(x => x.IsDisposed);
+            h.Act(f);
+        }
+    }
+
+    // ---- servers ----
+
+    public static readonly int HttpPort;
+    static Process servers;
+    static string recordsDir;
+
+    /// <summary>
+    /// Starts stubs/servers.py once (again after StopServers) and waits until both ports answer.
+    /// </summary>
+    public static void Servers()
+    {
+        if (servers != null && !servers.HasExited)
+            return;
+        recordsDir = Path.Combine(Path.GetTempPath(), "zooo-test-records-" + Process.GetCurrentProcess().Id);
+        ProcessStartInfo info = new ProcessStartInfo("python3",
+            string.Format("\"{0}\" {1} --smtp-port {2} --records \"{3}\"", Path.Combine(StubEnv.StubsDir, "servers.py"), HttpPort, SmtpPort, recordsDir));
+        info.UseShellExecute = false;
+        info.RedirectStandardOutput = true;
+        info.RedirectStandardError = true;
+        servers = Process.Start(info);
+        servers.OutputDataReceived += delegate { };
+        servers.ErrorDataReceived += delegate { };
+        servers.BeginOutputReadLine();
+        servers.BeginErrorReadLine();
+        Stopwatch sw = Stopwatch.StartNew();
+        while (!(PortOpen(HttpPort) && PortOpen(SmtpPort)) && sw.ElapsedMilliseconds < 10000)
+            Thread.Sleep(50);
+    }
+
+    public static void StopServers()
+    {
+        if (servers == null)
+            return;
+        try
+        {
+            if (!servers.HasExited)
+            {
+                servers.Kill();
+                servers.WaitForExit(5000);
+            }
+        }
+        catch (InvalidOperationException)
+        {
+        }
+        servers = null;
+    }
+
+    /// <summary>
+    /// Texts the servers recorded of one kind (mail, bugreport, sayhello, appstat, validate),
+    /// oldest first.
+    /// </summary>
+    public static List<string> Records(string kind)
+    {
+        if (recordsDir == null || !Directory.Exists(recordsDir))
+            return new List<string>();
+        return Directory.GetFiles(recordsDir, kind + "-*.txt")
+            .OrderBy(f => int.Parse(f.Substring(f.LastIndexOf('-') + 1).Replace(".txt", "")))
+            .Select(f => File.ReadAllText(f)).ToList();
+    }
+
+    static int FreePort()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+
+    static bool PortOpen(int port)
+    {
+        try
+        {
+            using (TcpClient c = new TcpClient())
+            {
+                c.Connect(IPAddress.Loopback, port);
+                return true;
+            }
+        }
+        catch (SocketException)
+        {
+            return false;
+        }
+    }
+
+    // ---- reflection ----
+
+    public static T Get<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, Any).GetValue(o);
+    }
+
+    /// <summary>
+    /// Calls a (private) method by name and argument count, e.g. a menu handler.
+    /// </summary>
+    public static object Call(object o, string name, params object[] args)
+    {
+        Type t = o as Type ?? o.GetType();
+        MethodInfo m = t.GetMethods(Any).First(x => x.Name == name && x.GetParameters().Length == args.Length);
+        return m.Invoke(o is Type ? null : o, args);
+    }
+
+    public static void Click(object o, string handler)
+    {
+        Call(o, handler, null, EventArgs.Empty);
+    }
+}

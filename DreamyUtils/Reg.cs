@@ -5,7 +5,8 @@ namespace DreamyUtils
 {
     /// <summary>
     /// Settings of each program, kept in the registry under HKCU\Software\Lorleno\AppName;
-    /// a category is a sub key below it.
+    /// a category is a sub key below it. Keys are left open: Mono marks a key deleted for every
+    /// handle once one of them is closed, and windows keep the key of GetRegistryKey().
     /// </summary>
     public static class Reg
     {
@@ -23,11 +24,8 @@ namespace DreamyUtils
 
         public static string SettingValue_GET(string category, string name, string defaultValue)
         {
-            using (RegistryKey key = OpenKey(category))
-            {
-                object value = key.GetValue(name);
-                return value == null ? defaultValue : value.ToString();
-            }
+            object value = OpenKey(category).GetValue(name);
+            return value == null ? defaultValue : value.ToString();
         }
 
         public static void SettingValue_SET(string name, string value)
@@ -37,10 +35,7 @@ namespace DreamyUtils
 
         public static void SettingValue_SET(string category, string name, string value)
         {
-            using (RegistryKey key = OpenKey(category))
-            {
-                key.SetValue(name, value);
-            }
+            OpenKey(category).SetValue(name, value);
         }
 
         private static RegistryKey OpenKey(string category)
@@ -48,10 +43,7 @@ namespace DreamyUtils
             RegistryKey key = GetRegistryKey();
             if (category.Length == 0)
                 return key;
-            using (key)
-            {
-                return key.CreateSubKey(category);
-            }
+            return key.CreateSubKey(category);
         }
     }
 }

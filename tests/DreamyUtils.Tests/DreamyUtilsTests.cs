@@ -24,6 +24,16 @@ namespace DreamyUtils.Tests
         }
 
         [Fact]
+        public void AKeptKeyStaysWritableAfterSettingsCalls()
+        {
+            Microsoft.Win32.RegistryKey kept = Reg.GetRegistryKey();
+            Reg.SettingValue_SET("Other", "x");
+            Reg.SettingValue_GET("Cat", "Other", "x");
+            kept.SetValue("Kept", "yes");
+            Assert.Equal("yes", Reg.SettingValue_GET("Kept", ""));
+        }
+
+        [Fact]
         public void FakeLanguageDecidesKoreanSystem()
         {
             Str.SetFakeLanguage(2);

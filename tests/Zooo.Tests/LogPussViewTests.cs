@@ -14,7 +14,7 @@ using Xunit;
 /// copying, Save As and Combine, and the view switches.
 /// </summary>
 [Collection("Zooo")]
-public class LogPussViewTests
+public class LogPussViewTests : IDisposable
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
@@ -28,7 +28,9 @@ public class LogPussViewTests
     };
 
     readonly ZoooFixture zooo;
-    public LogPussViewTests(ZoooFixture zooo) { this.zooo = zooo; }
+    readonly string dir = Path.Combine(Path.GetTempPath(), "logpuss-view-" + Guid.NewGuid().ToString("N"));
+    public LogPussViewTests(ZoooFixture zooo) { this.zooo = zooo; Directory.CreateDirectory(dir); }
+    public void Dispose() { Directory.Delete(dir, true); }
 
     static object Call(object o, string name, params object[] args)
     {
@@ -40,9 +42,9 @@ public class LogPussViewTests
         return (T)(t ?? o.GetType()).GetField(name, Any).GetValue(o);
     }
 
-    static string Temp(string name, string[] lines, Encoding enc = null)
+    string Temp(string name, string[] lines, Encoding enc = null)
     {
-        string path = Path.Combine(Path.GetTempPath(), "logpuss-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-" + name);
+        string path = Path.Combine(dir, name);
         File.WriteAllText(path, string.Join("\n", lines) + "\n", enc ?? new UTF8Encoding(false));
         return path;
     }
@@ -124,6 +126,15 @@ public class LogPussViewTests
         BnLogPussForm g = (BnLogPussForm)zooo.Main.ActiveMdiChild;
         Assert.Equal(dropped, g.logFile);
         Assert.Equal(2, Rows(g));
+
+        // Open asks for a file and shows it in a new window; Recent reopens an earlier one there.
+        AnswerFile(path);
+        g.tsbFileOpen_Click(null, null);
+        BnLogPussForm h = (BnLogPussForm)zooo.Main.ActiveMdiChild;
+        Assert.Equal(path, h.logFile);
+        Get<ToolStripDropDownButton>(h, "tsddbRecentFiles").DropDownItems[1].PerformClick();
+        Assert.Equal(dropped, h.logFile);
+        h.Close();
         g.Close();
         f.Close();
     }
@@ -233,7 +244,7 @@ public class LogPussViewTests
     public void SaveAsWritesAndReopensAndCombineMergesByTime()
     {
         BnLogPussForm f = Open(Temp("main.log", Lines.Take(3).ToArray()));
-        string saved = Path.Combine(Path.GetTempPath(), "logpuss-saved-" + Guid.NewGuid().ToString("N") + ".log");
+        string saved = Path.Combine(dir, "saved.log");
         AnswerFile(saved);
         f.tsbSaveAs_Click(null, null);
         Assert.Equal(string.Join("\n", Lines.Take(3)) + "\n", File.ReadAllText(saved));

@@ -85,9 +85,17 @@ public class ZoooFixture : IDisposable
             form.startOption.files = files;
         }
         Answer<AboutForm>(f => f.Close(), persistent: false, tag: "start");
-        form.Show();
-        StubEnv.PumpUntil(() => form.IsDisposed || Loaded(form), 20000);
-        Forget("start");
+        deadline = DateTime.Now.AddSeconds(30);
+        try
+        {
+            form.Show();
+            StubEnv.PumpUntil(() => form.IsDisposed || Loaded(form), 20000);
+        }
+        finally
+        {
+            deadline = DateTime.MaxValue;
+            Forget("start");
+        }
         return form;
     }
 
@@ -117,53 +125,57 @@ public class ZoooFixture : IDisposable
     }
 
     /// <summary>
-    /// Runs Program.Main(args) as Zooo.exe does; once its main window has loaded (or when it is
-    /// gone) whileRunning gets it, then the window is closed unless whileRunning ended the
-    /// program. The crash handlers Main adds are taken off again afterwards.
+    /// Writes the shareware licence file (unless told not to) and runs Program.Main(args) as
+    /// Zooo.exe does; once its main window has loaded (or when it is gone) whileRunning gets it,
+    /// then the window is closed unless whileRunning ended the program. The crash handlers Main adds are taken off again afterwards.
     /// </summary>
-    public static void RunMain(string[] args, Action<MDIParent> whileRunning, int timeoutMs = 30000)
+    public static void RunMain(string[] args, Action<MDIParent> whileRunning, bool shareware = true, int timeoutMs = 30000)
     {
+        if (shareware)
+            new CheckLicense().RegisterShareware();
         Type program = typeof(MDIParent).Assembly.GetType("Lorleno.Program");
         Exception failure = null;
-        MDIParent seen = null;
-        List<MDIParent> before = Application.OpenForms.OfType<MDIParent>().ToList();
+        bool ran = false;
         Stopwatch sw = Stopwatch.StartNew();
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         timer.Interval = 50;
         timer.Tick += delegate
         {
-            MDIParent form = seen ?? Application.OpenForms.OfType<MDIParent>().FirstOrDefault(f => !before.Contains(f));
-            if (form != null)
-                seen = form;
-            bool gone = seen != null && seen.IsDisposed;
-            if (!gone && (seen == null || !Loaded(seen)) && sw.ElapsedMilliseconds < timeoutMs)
+            // Main keeps its window in Program.pMain before it runs it.
+            MDIParent form = (MDIParent)program.GetField("pMain", Any).GetValue(null);
+            if (form == null || (!form.IsDisposed && !Loaded(form)) && sw.ElapsedMilliseconds < timeoutMs)
                 return;
             timer.Stop();
+            ran = true;
             try
             {
-                if (sw.ElapsedMilliseconds >= timeoutMs && !gone)
+                if (!form.IsDisposed && !Loaded(form))
                     throw new TimeoutException("Zooo's main window did not load.");
-                whileRunning(seen);
+                whileRunning(form);
             }
             catch (Exception ex)
             {
                 failure = ex;
             }
-            if (seen != null && !seen.IsDisposed)
-                seen.Close();
-            else if (seen == null)
-                Application.Exit();
+            if (!form.IsDisposed)
+                form.Close();
         };
 
+        program.GetField("pMain", Any).SetValue(null, null);
         Reg.AppName = "Zooo";
         StartWatcher();
         timer.Start();
+        deadline = DateTime.Now.AddMilliseconds(timeoutMs + 10000);
         try
         {
             program.GetMethod("Main", Any).Invoke(null, new object[] { args });
+            // A window that closed itself while loading ends Main before the timer saw it.
+            if (!ran)
+                whileRunning((MDIParent)program.GetField("pMain", Any).GetValue(null));
         }
         finally
         {
+            deadline = DateTime.MaxValue;
             timer.Dispose();
             Reg.AppName = "Zooo";
             Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(
@@ -188,6 +200,7 @@ public class ZoooFixture : IDisposable
     static readonly List<Handler> handlers = new List<Handler>();
     static readonly List<Form> handled = new List<Form>();
     [ThreadStatic] static System.Windows.Forms.Timer watcher;
+    static DateTime deadline = DateTime.MaxValue;
 
     /// <summary>Texts of the message boxes no handler answered (closed with Cancel).</summary>
     public static readonly List<string> Messages = new List<string>();
@@ -248,6 +261,17 @@ public class ZoooFixture : IDisposable
 
     static void AnswerDialogs()
     {
+        if (DateTime.Now > deadline)
+        {
+            // A start that waits on a dialog nobody answers: close the dialogs, so the test
+            // fails instead of hanging.
+            deadline = DateTime.MaxValue;
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+            {
+                Messages.Add("Closed unanswered " + f.GetType().Name + ": " + f.Text);
+                f.Close();
+            }
+        }
         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
         {
             if (!f.Visible || f.IsDisposed || handled.Contains(f))
@@ -275,7 +299,14 @@ public class ZoooFixture : IDisposable
             }
             handled.Add(f);
             handled.RemoveAll(x => x.IsDisposed);
+            // Mono does not tick a timer again while its tick runs: a fresh one answers the
+            // dialogs this answer opens.
+            watcher.Stop();
+            watcher.Dispose();
+            watcher = null;
+            StartWatcher();
             h.Act(f);
+            return;
         }
     }
 

@@ -50,7 +50,35 @@ public class ZoooFixture : IDisposable
     {
         Close(main);
         StopServers();
+        // Zooo writes its tool files into its folder on start: drop those this run wrote.
+        foreach (string file in toolFiles.Where(f => !toolFilesBefore.Contains(f)))
+            File.Delete(file);
+        try
+        {
+            Directory.Delete(RunDir, true);
+        }
+        catch (IOException)
+        {
+        }
     }
+
+    /// <summary>This run's folder: licence file, server records and TempDir()s.</summary>
+    public static readonly string RunDir = Path.Combine(Path.GetTempPath(), "zooo-test-" + Process.GetCurrentProcess().Id);
+
+    /// <summary>A new empty folder below RunDir.</summary>
+    public static string TempDir()
+    {
+        string dir = Path.Combine(RunDir, Guid.NewGuid().ToString("N").Substring(0, 8));
+        Directory.CreateDirectory(dir);
+        return dir;
+    }
+
+    static readonly string[] toolFiles =
+    {
+        Path.Combine(Application.StartupPath, "Tools.xml"),
+        Path.Combine(Application.StartupPath, "FixedTools.xml"),
+    };
+    static readonly string[] toolFilesBefore = toolFiles.Where(File.Exists).ToArray();
 
     // ---- the main window ----
 
@@ -60,7 +88,7 @@ public class ZoooFixture : IDisposable
         Reg.AppName = "Zooo";
         // The licence file lies two folders above Application.LocalUserAppDataPath: keep it in a
         // folder of this run.
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "zooo-test-data-" + Process.GetCurrentProcess().Id));
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(RunDir, "data"));
         HttpPort = FreePort();
         Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + HttpPort);
         WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + HttpPort);
@@ -109,7 +137,9 @@ public class ZoooFixture : IDisposable
         TextBox output = Get<TextBox>(form, "tbOutput");
         System.ComponentModel.BackgroundWorker bgw = Get<System.ComponentModel.BackgroundWorker>(form, "bgwAdb");
         ToolStripComboBox devices = Get<ToolStripComboBox>(form, "tscbDevices");
-        return output.Text.StartsWith("Zooo ADB Helper Ready.") && !bgw.IsBusy && devices.Items.Count > 0;
+        // Shown's refresh replaces the designer's placeholder item with the devices found.
+        return output.Text.StartsWith("Zooo ADB Helper Ready.") && !bgw.IsBusy && devices.Items.Count > 0
+            && !devices.Items.Contains("ADB device list");
     }
 
     /// <summary>
@@ -127,7 +157,8 @@ public class ZoooFixture : IDisposable
     /// <summary>
     /// Writes the shareware licence file (unless told not to) and runs Program.Main(args) as
     /// Zooo.exe does; once its main window has loaded (or when it is gone) whileRunning gets it,
-    /// then the window is closed unless whileRunning ended the program. The crash handlers Main adds are taken off again afterwards.
+    /// then the window is closed unless whileRunning ended the program. The crash handlers Main
+    /// adds are taken off again afterwards.
     /// </summary>
     public static void RunMain(string[] args, Action<MDIParent> whileRunning, bool shareware = true, int timeoutMs = 30000)
     {
@@ -163,6 +194,7 @@ public class ZoooFixture : IDisposable
 
         program.GetField("pMain", Any).SetValue(null, null);
         Reg.AppName = "Zooo";
+        Answer<AboutForm>(f => f.Close(), persistent: false, tag: "start");
         StartWatcher();
         timer.Start();
         deadline = DateTime.Now.AddMilliseconds(timeoutMs + 10000);
@@ -176,6 +208,7 @@ public class ZoooFixture : IDisposable
         finally
         {
             deadline = DateTime.MaxValue;
+            Forget("start");
             timer.Dispose();
             Reg.AppName = "Zooo";
             Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(
@@ -315,6 +348,7 @@ public class ZoooFixture : IDisposable
     public static readonly int HttpPort;
     static Process servers;
     static string recordsDir;
+    static int serverStarts;
 
     /// <summary>
     /// Starts stubs/servers.py once (again after StopServers) and waits until both ports answer.
@@ -323,7 +357,7 @@ public class ZoooFixture : IDisposable
     {
         if (servers != null && !servers.HasExited)
             return;
-        recordsDir = Path.Combine(Path.GetTempPath(), "zooo-test-records-" + Process.GetCurrentProcess().Id);
+        recordsDir = Path.Combine(RunDir, "records-" + (++serverStarts));
         ProcessStartInfo info = new ProcessStartInfo("python3",
             string.Format("\"{0}\" {1} --smtp-port {2} --records \"{3}\"", Path.Combine(StubEnv.StubsDir, "servers.py"), HttpPort, SmtpPort, recordsDir));
         info.UseShellExecute = false;
@@ -335,8 +369,10 @@ public class ZoooFixture : IDisposable
         servers.BeginOutputReadLine();
         servers.BeginErrorReadLine();
         Stopwatch sw = Stopwatch.StartNew();
-        while (!(PortOpen(HttpPort) && PortOpen(SmtpPort)) && sw.ElapsedMilliseconds < 10000)
+        while (!(PortOpen(HttpPort) && PortOpen(SmtpPort)) && !servers.HasExited && sw.ElapsedMilliseconds < 10000)
             Thread.Sleep(50);
+        if (servers.HasExited)
+            throw new InvalidOperationException("stubs/servers.py ended at once: is port " + SmtpPort + " taken?");
     }
 
     public static void StopServers()
@@ -358,8 +394,8 @@ public class ZoooFixture : IDisposable
     }
 
     /// <summary>
-    /// Texts the servers recorded of one kind (mail, bugreport, sayhello, appstat, validate),
-    /// oldest first.
+    /// Texts the servers last started recorded of one kind (mail, bugreport, sayhello, appstat,
+    /// validate), oldest first.
     /// </summary>
     public static List<string> Records(string kind)
     {

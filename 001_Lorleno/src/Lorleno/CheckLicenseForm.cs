@@ -29,6 +29,7 @@ namespace Lorleno
 
             tbEula.Multiline = true;
             tbEula.ReadOnly = true;
+            tbEula.TabStop = false;
             tbEula.ScrollBars = ScrollBars.Vertical;
             tbEula.Text = (Str.IsKoreanSystem() ? Properties.Resources.EULA_KR : Properties.Resources.EULA_EN).Replace("\r\n", "\n").Replace("\n", "\r\n");
             tbEula.SetBounds(12, 12, 460, 180);

@@ -316,11 +316,13 @@ public class CaptureOwlTests
             Get<Button>(form, "btnDoit").PerformClick();
             Assert.True(StubEnv.PumpUntil(() => AdbLogcatRunning()), Log(form));
 
+            BackgroundWorker stopped = Get<BackgroundWorker>(form, "bgwAdb");
             Get<Button>(form, "btnStop").PerformClick();
             Assert.True(StubEnv.PumpUntil(() => !AdbLogcatRunning()));
             Assert.True(Idle(form));
 
             // The stopped worker ends on its own; afterwards the log still holds the session.
+            Assert.True(StubEnv.PumpUntil(() => !stopped.IsBusy));
             Get<TextBox>(form, "tbCmds").Text = "adb shell echo after";
             Get<Button>(form, "btnDoit").PerformClick();
             Assert.True(StubEnv.PumpUntil(() => Log(form).Contains("\nafter") && Idle(form)), Log(form));

@@ -167,6 +167,9 @@ public class LogPussViewTests : IDisposable
         Call(f, "timerSaveMru_Tick", null, null);
         Assert.Contains("alpha|gamma|delta", wordShow.Items.Cast<object>().Select(o => o.ToString()));
         Assert.DoesNotContain("alpha|gamma|delta", Get<ComboBox>(f, "tbWordHide").Items.Cast<object>().Select(o => o.ToString()));
+        // A filter that hides every line leaves an empty list.
+        wordShow.Text = "no such line";
+        Assert.True(StubEnv.PumpUntil(() => Rows(f) == 0));
         Call(f, "btnClearFilterWord_Click", null, null);
         Call(f, "btnClearFilterTag_Click", null, null);
         Assert.Equal("", wordShow.Text);

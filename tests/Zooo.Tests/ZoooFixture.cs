@@ -40,6 +40,7 @@ public class ZoooFixture : IDisposable
     {
         get
         {
+            UseFormsContext();
             if (main == null || main.IsDisposed)
                 main = Start();
             return main;
@@ -82,6 +83,17 @@ public class ZoooFixture : IDisposable
 
     // ---- the main window ----
 
+    /// <summary>
+    /// xunit runs a test under its own synchronization context, so a BackgroundWorker's
+    /// completion would run on another thread: give the test the UI thread's context, as
+    /// Application.Run does for Zooo.
+    /// </summary>
+    public static void UseFormsContext()
+    {
+        if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+    }
+
     static ZoooFixture()
     {
         StubEnv.Init();
@@ -102,6 +114,7 @@ public class ZoooFixture : IDisposable
     public static MDIParent Start(bool shareware = true, string[] files = null)
     {
         Reg.AppName = "Zooo";
+        UseFormsContext();
         StartWatcher();
         if (shareware)
             new CheckLicense().RegisterShareware();

@@ -623,8 +623,10 @@ namespace Lorleno
 
             if (!IsRecording) Cursor.Current = Cursors.Default;
 
-            // Width -2 makes the message column fill the rest of the list width.
-            chMsg.Width = -2;
+            // Width -2 makes the message column fill the rest of the list width; Mono sizes it
+            // by walking the items, which a virtual list with none refuses.
+            if (lvList.VirtualListSize > 0)
+                chMsg.Width = -2;
         }
 
         public void OpenLogFiles(string[] fileNames)

@@ -32,6 +32,7 @@ public class CmdCatcherTests
         ToolStripTextBox command = Get<ToolStripTextBox>(form, "tstCommand");
         TextBox output = Get<TextBox>(form, "tbOutput");
         ListBox list = Get<ListBox>(form, "lbCmdList");
+        Assert.True(command.Width > 100, "the command box has room to type in");
 
         // The help text stands in the output box until a command runs.
         string help = (string)typeof(MDIParent).Assembly.GetType("Lorleno.Properties.Resources")

@@ -99,6 +99,7 @@ public class ToolWindowTests
         BnPropMngrForm form = main.MdiChildren.OfType<BnPropMngrForm>().Last();
         ListView lvL = Get<ListView>(form, "lvPropList_L");
         ToolStripTextBox filterL = Get<ToolStripTextBox>(form, "tstFindTextL");
+        Assert.True(filterL.Width > 100, "the filter box has room to type in");
 
         // Shareware keeps the right panel behind the register panel, its toolbar off.
         Assert.True(main.mLicense.IsShareware());

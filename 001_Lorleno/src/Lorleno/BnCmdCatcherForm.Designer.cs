@@ -48,6 +48,8 @@ namespace Lorleno
             // 
             this.tstCommand.Name = "tstCommand";
             this.tstCommand.Size = new System.Drawing.Size(500, 25);
+            // Mono lays a ToolStripTextBox out at its text box's preferred width, which is 0.
+            this.tstCommand.TextBox.MinimumSize = this.tstCommand.Size;
             this.tstCommand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tstCommand_KeyDown);
             // 
             // tsbRun

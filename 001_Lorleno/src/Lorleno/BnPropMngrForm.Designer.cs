@@ -237,6 +237,8 @@ namespace Lorleno
             this.tstFindTextL.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.tstFindTextL.Name = "tstFindTextL";
             this.tstFindTextL.Size = new System.Drawing.Size(130, 31);
+            // Mono lays a ToolStripTextBox out at its text box's preferred width, which is 0.
+            this.tstFindTextL.TextBox.MinimumSize = this.tstFindTextL.Size;
             this.tstFindTextL.TextChanged += new System.EventHandler(this.tstFindText_TextChanged);
             // 
             // panelRegister
@@ -381,6 +383,7 @@ namespace Lorleno
             this.tstFindTextR.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.tstFindTextR.Name = "tstFindTextR";
             this.tstFindTextR.Size = new System.Drawing.Size(130, 31);
+            this.tstFindTextR.TextBox.MinimumSize = this.tstFindTextR.Size;
             this.tstFindTextR.TextChanged += new System.EventHandler(this.tstFindText_TextChanged);
             // 
             // lvPropList_R

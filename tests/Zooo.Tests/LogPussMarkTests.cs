@@ -2,10 +2,10 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Lorleno;
 using Xunit;
+using static ZoooFixture;
 
 /// <summary>
 /// Bookmarks, memos, search, go to, crop and time sync of the log viewer as the main window opens
@@ -14,21 +14,8 @@ using Xunit;
 [Collection("Zooo")]
 public class LogPussMarkTests
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
     readonly ZoooFixture zooo;
     public LogPussMarkTests(ZoooFixture zooo) { this.zooo = zooo; }
-
-    static object Call(object o, string name, params object[] args)
-    {
-        return o.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length
-            && m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(ok => ok)).Invoke(o, args);
-    }
-
-    static T Get<T>(object o, string name, Type t = null)
-    {
-        return (T)(t ?? o.GetType()).GetField(name, Any).GetValue(o);
-    }
 
     static string MakeLog(string name, int lines = 30, int step = 1)
     {
@@ -40,14 +27,6 @@ public class LogPussMarkTests
         return path;
     }
 
-    BnLogPussForm Open(string path)
-    {
-        zooo.Main.tsbLogCatFilter_WithFiles(new[] { path });
-        BnLogPussForm f = (BnLogPussForm)zooo.Main.ActiveMdiChild;
-        StubEnv.PumpUntil(() => false, 300);
-        return f;
-    }
-
     static void GoTo(BnLogPussForm f, int id) { Call(f, "gotoIdNearBy", id); }
     static int Focused(BnLogPussForm f) { return f.FocusedItem.id; }
     static Hashtable Marks(BnLogPussForm f) { return Get<Hashtable>(f, "mBookmarks"); }
@@ -55,7 +34,7 @@ public class LogPussMarkTests
     static ListView BreakList(BnLogPussForm f) { return Get<ListView>(f, "lvBreakList"); }
     static string[] BreakLines(BnLogPussForm f) { return BreakList(f).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray(); }
 
-    void Menu(string handler) { Call(zooo.Main, handler, null, EventArgs.Empty); }
+    void Menu(string handler) { Click(zooo.Main, handler); }
 
     static void Mark(BnLogPussForm f, int id) { GoTo(f, id); f.BookmarkToggle(); }
 
@@ -73,31 +52,10 @@ public class LogPussMarkTests
         ZoooFixture.Answer<SimpleInputForm2>(d => { d.tbName.Text = text; d.AcceptButton.PerformClick(); });
     }
 
-    /// <summary>
-    /// Gives the path to the next file dialog and presses its Save/Open button.
-    /// </summary>
-    static void AnswerFile(string path)
-    {
-        Timer t = new Timer { Interval = 100 };
-        t.Tick += (s, e) => {
-            foreach (Form fm in Application.OpenForms.Cast<Form>().ToList())
-            {
-                FieldInfo fi = fm.GetType().GetField("owner", Any);
-                FileDialog d = (fi == null) ? null : fi.GetValue(fm) as FileDialog;
-                if (d == null) continue;
-                t.Stop();
-                Get<ComboBox>(d, "fileNameComboBox", typeof(FileDialog)).Text = path;
-                Get<Button>(d, "openSaveButton", typeof(FileDialog)).PerformClick();
-                return;
-            }
-        };
-        t.Start();
-    }
-
     [Fact]
     public void BookmarksToggleStepClearAndShowOnly()
     {
-        BnLogPussForm f = Open(MakeLog("main.log"));
+        BnLogPussForm f = zooo.OpenLog(MakeLog("main.log"));
         GoTo(f, 5);
         Menu("menuLpussBmarkToggle_Click");
         GoTo(f, 12);
@@ -139,7 +97,7 @@ public class LogPussMarkTests
     [Fact]
     public void BreakListAndMarkBarJumpAndRemove()
     {
-        BnLogPussForm f = Open(MakeLog("main.log"));
+        BnLogPussForm f = zooo.OpenLog(MakeLog("main.log"));
         Mark(f, 5);
         Mark(f, 12);
         Memo(f, 12, "both");
@@ -176,7 +134,7 @@ public class LogPussMarkTests
     [Fact]
     public void F2EditsTheMemoOfALine()
     {
-        BnLogPussForm f = Open(MakeLog("main.log"));
+        BnLogPussForm f = zooo.OpenLog(MakeLog("main.log"));
         GoTo(f, 7);
         Call(f, "lvList_KeyDown", f.lvList, new KeyEventArgs(Keys.F2));
         Call(f, "lvList_AfterLabelEdit", f.lvList, new LabelEditEventArgs(6, "look here"));
@@ -196,12 +154,12 @@ public class LogPussMarkTests
     public void MarksComeBackWithTheLogAndFollowSaveAs()
     {
         string path = MakeLog("main.log");
-        BnLogPussForm f = Open(path);
+        BnLogPussForm f = zooo.OpenLog(path);
         Mark(f, 3);
         Memo(f, 8, "later\tthen");
         f.Close();
 
-        BnLogPussForm g = Open(path);
+        BnLogPussForm g = zooo.OpenLog(path);
         Assert.True(Marks(g).Contains("3"));
         Assert.Equal("later\tthen", Memos(g)["8"]);
         Assert.Equal(new[] { "3", "8" }, BreakLines(g));
@@ -224,7 +182,7 @@ public class LogPussMarkTests
     [Fact]
     public void SearchFindsNextAndPreviousMatch()
     {
-        BnLogPussForm f = Open(MakeLog("main.log"));
+        BnLogPussForm f = zooo.OpenLog(MakeLog("main.log"));
         GoTo(f, 1);
         Answer("NEED.E");
         Menu("menuLpussSearch_Click");
@@ -247,7 +205,7 @@ public class LogPussMarkTests
     [Fact]
     public void GoToLineNumberOrTime()
     {
-        BnLogPussForm f = Open(MakeLog("main.log"));
+        BnLogPussForm f = zooo.OpenLog(MakeLog("main.log"));
         Answer("17");
         Menu("menuGoto_Click");
         Assert.Equal(17, Focused(f));
@@ -261,7 +219,7 @@ public class LogPussMarkTests
     public void CropKeepsTheSelectedLinesAsANewLog()
     {
         string path = MakeLog("main.log");
-        BnLogPussForm f = Open(path);
+        BnLogPussForm f = zooo.OpenLog(path);
         Mark(f, 7);
         GoTo(f, 5);
         for (int i = 5; i < 9; i++)
@@ -280,8 +238,8 @@ public class LogPussMarkTests
     [Fact]
     public void TimeSyncBringsOtherViewersToTheSameTime()
     {
-        BnLogPussForm a = Open(MakeLog("main.log"));
-        BnLogPussForm b = Open(MakeLog("system.log", 15, 2));
+        BnLogPussForm a = zooo.OpenLog(MakeLog("main.log"));
+        BnLogPussForm b = zooo.OpenLog(MakeLog("system.log", 15, 2));
         GoTo(a, 11);
         Call(a, "tsbTimeSync_Click", null, EventArgs.Empty);
         Assert.Equal(6, Focused(b));

@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using Lorleno;
 using Xunit;
+using static ZoooFixture;
 
 /// <summary>
 /// The log viewer as the main window opens it: reading each log layout, filters, highlights,
@@ -16,8 +17,6 @@ using Xunit;
 [Collection("Zooo")]
 public class LogPussViewTests : IDisposable
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
     // One line of each layout the fixed parsers know, and one line none knows.
     static readonly string[] Lines = {
         "07-30 11:55:55.953  1936  3160 E File    : alpha threadtime",
@@ -32,29 +31,11 @@ public class LogPussViewTests : IDisposable
     public LogPussViewTests(ZoooFixture zooo) { this.zooo = zooo; Directory.CreateDirectory(dir); }
     public void Dispose() { Directory.Delete(dir, true); }
 
-    static object Call(object o, string name, params object[] args)
-    {
-        return o.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
-    }
-
-    static T Get<T>(object o, string name, Type t = null)
-    {
-        return (T)(t ?? o.GetType()).GetField(name, Any).GetValue(o);
-    }
-
     string Temp(string name, string[] lines, Encoding enc = null)
     {
         string path = Path.Combine(dir, name);
         File.WriteAllText(path, string.Join("\n", lines) + "\n", enc ?? new UTF8Encoding(false));
         return path;
-    }
-
-    BnLogPussForm Open(string path)
-    {
-        zooo.Main.tsbLogCatFilter_WithFiles(new[] { path });
-        BnLogPussForm f = (BnLogPussForm)zooo.Main.ActiveMdiChild;
-        StubEnv.PumpUntil(() => false, 300);
-        return f;
     }
 
     static string Row(BnLogPussForm f, int i)
@@ -84,14 +65,6 @@ public class LogPussViewTests : IDisposable
         t.Start();
     }
 
-    static void AnswerFile(string path)
-    {
-        Answer((d, fm) => {
-            Get<ComboBox>(d, "fileNameComboBox", typeof(FileDialog)).Text = path;
-            Get<Button>(d, "openSaveButton", typeof(FileDialog)).PerformClick();
-        });
-    }
-
     static void PointAt(BnLogPussForm f, int row, int col)
     {
         Rectangle r = f.lvList.Items[row].SubItems[col].Bounds;
@@ -108,7 +81,7 @@ public class LogPussViewTests : IDisposable
 
         // UTF-16 without a byte order mark reads as garbage until the encoding is chosen.
         string path = Temp("main.log", Lines, new UnicodeEncoding(false, false));
-        BnLogPussForm f = Open(path);
+        BnLogPussForm f = zooo.OpenLog(path);
         Assert.NotEqual("07-30|11:55:55.953|E|1936|3160|File|alpha threadtime", Row(f, 0));
 
         Get<ToolStripComboBox>(f, "tscbEncoding").SelectedIndex = 2;
@@ -142,7 +115,7 @@ public class LogPussViewTests : IDisposable
     [Fact]
     public void FilterBoxesHideAndShowLinesAndKeepHistory()
     {
-        BnLogPussForm f = Open(Temp("main.log", Lines));
+        BnLogPussForm f = zooo.OpenLog(Temp("main.log", Lines));
         ComboBox wordShow = Get<ComboBox>(f, "tbWordShow");
 
         wordShow.Text = "alpha|gamma|delta";
@@ -200,7 +173,7 @@ public class LogPussViewTests : IDisposable
     [Fact]
     public void HighlightWordsDrawInTheirLabelColoursUntilCleared()
     {
-        BnLogPussForm f = Open(Temp("main.log", Lines));
+        BnLogPussForm f = zooo.OpenLog(Temp("main.log", Lines));
         Label lb1 = Get<Label>(f, "lbHilight1"), lb3 = Get<Label>(f, "lbHilight3");
 
         Get<ComboBox>(f, "tbHlight1").Text = "alpha";
@@ -224,7 +197,7 @@ public class LogPussViewTests : IDisposable
     [Fact]
     public void CopyTakesSelectedLinesACellAndAColumn()
     {
-        BnLogPussForm f = Open(Temp("main.log", Lines));
+        BnLogPussForm f = zooo.OpenLog(Temp("main.log", Lines));
         f.lvList.SelectedIndices.Clear();
         f.lvList.Items[0].Selected = true;
         f.lvList.Items[2].Selected = true;
@@ -246,7 +219,7 @@ public class LogPussViewTests : IDisposable
     [Fact]
     public void SaveAsWritesAndReopensAndCombineMergesByTime()
     {
-        BnLogPussForm f = Open(Temp("main.log", Lines.Take(3).ToArray()));
+        BnLogPussForm f = zooo.OpenLog(Temp("main.log", Lines.Take(3).ToArray()));
         string saved = Path.Combine(dir, "saved.log");
         AnswerFile(saved);
         f.tsbSaveAs_Click(null, null);
@@ -272,7 +245,7 @@ public class LogPussViewTests : IDisposable
     [Fact]
     public void ViewSwitchesFullScreenGridColumnsFontRefilterAndSort()
     {
-        BnLogPussForm f = Open(Temp("main.log", Enumerable.Range(1, 10).Select(i => Lines[0].Replace("alpha", "n" + i)).ToArray()));
+        BnLogPussForm f = zooo.OpenLog(Temp("main.log", Enumerable.Range(1, 10).Select(i => Lines[0].Replace("alpha", "n" + i)).ToArray()));
 
         f.tsbFullScreen.Checked = true;
         Assert.True(zooo.Main.FullScreenMode);

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Lorleno;
 using Xunit;
+using static ZoooFixture;
 
 // Property manager, file explorer and APK manager, each opened as MDIParent opens it and driven
 // through its own handlers against the stand-in device.
@@ -20,39 +21,9 @@ public class ToolWindowTests
         this.fx = fx;
     }
 
-    static T Get<T>(object o, string field)
-    {
-        return ZoooFixture.Get<T>(o, field);
-    }
-
-    static void Call(object o, string method, params object[] args)
-    {
-        ZoooFixture.Call(o, method, args);
-    }
-
     static void AnswerYes()
     {
         ZoooFixture.AnswerMessage(text => DialogResult.Yes);
-    }
-
-    // Mono's file dialog, once it shows: the path into its file name box, then Open/Save.
-    static void AnswerFile(string path)
-    {
-        Timer t = new Timer();
-        t.Interval = 50;
-        t.Tick += delegate
-        {
-            Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
-            if (f == null)
-                return;
-            t.Stop();
-            t.Dispose();
-            foreach (Control c in f.Controls)
-                if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
-                    c.Text = path;
-            f.AcceptButton.PerformClick();
-        };
-        t.Start();
     }
 
     static void AnswerInput(string text)

@@ -36,6 +36,17 @@ public class ZoooFixture : IDisposable
 
     MDIParent main;
 
+    /// <summary>
+    /// Opens the log in a new viewer of the main window and lets it load.
+    /// </summary>
+    public BnLogPussForm OpenLog(string path)
+    {
+        Main.tsbLogCatFilter_WithFiles(new[] { path });
+        BnLogPussForm f = (BnLogPussForm)Main.ActiveMdiChild;
+        StubEnv.PumpUntil(() => false, 300);
+        return f;
+    }
+
     public MDIParent Main
     {
         get
@@ -263,6 +274,28 @@ public class ZoooFixture : IDisposable
     /// <summary>
     /// Answers the next message box: answer gets its text and returns the button pressed.
     /// </summary>
+    /// <summary>
+    /// Mono's file dialog, once it shows: the path into its file name box, then Open/Save.
+    /// </summary>
+    public static void AnswerFile(string path)
+    {
+        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+        t.Interval = 50;
+        t.Tick += delegate
+        {
+            Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
+            if (f == null)
+                return;
+            t.Stop();
+            t.Dispose();
+            foreach (Control c in f.Controls)
+                if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                    c.Text = path;
+            f.AcceptButton.PerformClick();
+        };
+        t.Start();
+    }
+
     public static void AnswerMessage(Func<string, DialogResult> answer)
     {
         AddHandler(new Handler
@@ -452,12 +485,14 @@ public class ZoooFixture : IDisposable
     }
 
     /// <summary>
-    /// Calls a (private) method by name and argument count, e.g. a menu handler.
+    /// Calls a (private) method by name and arguments, e.g. a menu handler; a null argument fits
+    /// any parameter.
     /// </summary>
     public static object Call(object o, string name, params object[] args)
     {
         Type t = o as Type ?? o.GetType();
-        MethodInfo m = t.GetMethods(Any).First(x => x.Name == name && x.GetParameters().Length == args.Length);
+        MethodInfo m = t.GetMethods(Any).First(x => x.Name == name && x.GetParameters().Length == args.Length
+            && x.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(ok => ok));
         return m.Invoke(o is Type ? null : o, args);
     }
 

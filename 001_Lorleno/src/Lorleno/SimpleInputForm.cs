@@ -50,7 +50,7 @@ namespace Lorleno
             Text = "Input";
         }
 
-        private void btnBrowse_Click(object sender, EventArgs e)
+        protected virtual void btnBrowse_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog fbd = new FolderBrowserDialog();
             fbd.SelectedPath = tbName.Text;

@@ -33,9 +33,15 @@ namespace DreamyUtils
             SettingValue_SET("", name, value);
         }
 
+        /// <summary>
+        /// The key is written to disk at once, so a program started right after (a restart) reads
+        /// the new value; Mono otherwise writes it a few seconds later.
+        /// </summary>
         public static void SettingValue_SET(string category, string name, string value)
         {
-            OpenKey(category).SetValue(name, value);
+            RegistryKey key = OpenKey(category);
+            key.SetValue(name, value);
+            key.Flush();
         }
 
         private static RegistryKey OpenKey(string category)

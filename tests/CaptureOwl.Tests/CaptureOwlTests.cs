@@ -312,17 +312,22 @@ public class CaptureOwlTests
     {
         using (CaptureOwlForm form = StartConnected())
         {
-            Get<TextBox>(form, "tbCmds").Text = "adb logcat";
+            Get<TextBox>(form, "tbCmds").Text = "adb logcat -v brief\r\nadb shell echo after-stop";
             Get<Button>(form, "btnDoit").PerformClick();
             Assert.True(StubEnv.PumpUntil(() => AdbLogcatRunning()), Log(form));
+            StubEnv.PumpUntil(() => false, 1000);
 
             BackgroundWorker stopped = Get<BackgroundWorker>(form, "bgwAdb");
             Get<Button>(form, "btnStop").PerformClick();
             Assert.True(StubEnv.PumpUntil(() => !AdbLogcatRunning()));
             Assert.True(Idle(form));
 
-            // The stopped worker ends on its own; afterwards the log still holds the session.
+            // The stopped worker ends on its own: the log holds what logcat printed, and the
+            // rest of the batch ran.
             Assert.True(StubEnv.PumpUntil(() => !stopped.IsBusy));
+            Assert.True(Log(form).Contains("I/ServiceManager(  512): Waiting for service AtCmdFwd..."), Log(form));
+            Assert.Contains("\nafter-stop", Log(form));
+            Assert.DoesNotContain("error occurs", Log(form));
             Get<TextBox>(form, "tbCmds").Text = "adb shell echo after";
             Get<Button>(form, "btnDoit").PerformClick();
             Assert.True(StubEnv.PumpUntil(() => Log(form).Contains("\nafter") && Idle(form)), Log(form));

@@ -33,13 +33,29 @@ namespace DreamyUtils.Tests
             Assert.Equal("yes", Reg.SettingValue_GET("Kept", ""));
         }
 
+        static string ReadInAnotherProcess(string name)
+        {
+            System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo("csharp");
+            info.UseShellExecute = false;
+            info.RedirectStandardInput = info.RedirectStandardOutput = true;
+            using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(info))
+            {
+                p.StandardInput.WriteLine("print(Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@\"Software\\Lorleno\\" + Reg.AppName + "\").GetValue(\"" + name + "\"));");
+                p.StandardInput.Close();
+                return p.StandardOutput.ReadToEnd().Trim();
+            }
+        }
+
         [Fact]
         public void FakeLanguageDecidesKoreanSystem()
         {
             Str.SetFakeLanguage(2);
             Assert.True(Str.IsKoreanSystem());
+            // Zooo restarts to take the language: the program started right after reads it.
+            Assert.Equal("2", ReadInAnotherProcess("FakeLanguage"));
             Str.SetFakeLanguage(1);
             Assert.False(Str.IsKoreanSystem());
+            Assert.Equal("1", ReadInAnotherProcess("FakeLanguage"));
             Str.SetFakeLanguage(0);
             Assert.Equal(System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "ko", Str.IsKoreanSystem());
         }

@@ -131,7 +131,7 @@ public class LogPussCaptureTests
     }
 
     [Fact]
-    public void Clear_EmptiesTheViewAndTheDeviceBuffer()
+    public void Clear_EmptiesTheViewAndTheChosenTypesDeviceBuffers()
     {
         BnLogPussForm f = Started();
         Click(f, "tsbClear_Click");
@@ -143,6 +143,15 @@ public class LogPussCaptureTests
         Assert.Equal("after clear", Shown(f).Single().msg);
         Assert.Contains("before start", ReadShared(f.logFile));
         Click(f, "tsbStop_Click");
+
+        // Only the chosen type's buffers are cleared; the kernel log has none.
+        f.tscbLogType.SelectedIndex = 3;
+        Click(f, "tsbClear_Click");
+        f.tscbLogType.SelectedIndex = 5;
+        Click(f, "tsbClear_Click");
+        f.tscbLogType.SelectedIndex = 0;
+        Assert.Equal(0, new FileInfo(Buffer("radio")).Length);
+        Assert.Contains("after clear", File.ReadAllText(Buffer("main")));
         Done(f);
     }
 

@@ -330,25 +330,23 @@ namespace Lorleno {
 		/// type (see Log_InferenceLogTypeByName) and opens that file as it grows.
 		/// </summary>
 		private void tsbStart_Click (object sender, EventArgs e) {
-			string[] args = { "logcat -v threadtime -b main -b system", "logcat -v threadtime -b main", "logcat -v threadtime -b system",
-				"shell cat /proc/kmsg", "logcat -v threadtime -b events", "logcat -v threadtime -b radio",
-				"logcat -v threadtime -b main -b system -b radio -b events", "shell cat /d/tzdbg/qsee_log", "" };
 			string[] names = { "mainsys", "main", "system", "kernel", "events", "radio", "mainsysradevt", "qsee", "user" };
 			int type = tscbLogType.SelectedIndex;
+			string arg = LogArgs( type );
 
 			if( type == 8 ) {
 				SimpleInputForm2 iForm = new SimpleInputForm2();
 				iForm.Text = "User_Defined";
 				iForm.label1.Text = "adb arguments of the log to capture";
 				iForm.btnBrowse.Visible = false;
-				iForm.tbName.Text = Reg.SettingValue_GET( "SetPuss_UserLogCmd", args[0] );
+				iForm.tbName.Text = arg;
 				iForm.ShowDialog();
 				if( !iForm.bIsOK || iForm.TextMsg.Trim().Length == 0 )
 					return;
-				Reg.SettingValue_SET( "SetPuss_UserLogCmd", args[8] = iForm.TextMsg.Trim() );
+				Reg.SettingValue_SET( "SetPuss_UserLogCmd", arg = iForm.TextMsg.Trim() );
 			}
 
-			sBgwArg = (curDevice.Length > 0 ? "-s " + curDevice + " " : "") + args[type];
+			sBgwArg = (curDevice.Length > 0 ? "-s " + curDevice + " " : "") + arg;
 			sBgwOut = Path.Combine( Application.StartupPath, "PussADB_" + DateTime.Now.ToString( "yyyyMMdd_HHmmss" ) + "_" + names[type] + ".log" );
 			File.Create( sBgwOut ).Close();
 			OpenLogFile( sBgwOut );
@@ -376,10 +374,25 @@ namespace Lorleno {
 		}
 
 		/// <summary>
-		/// Empties the view and the device's log buffer; the capture file keeps its lines.
+		/// adb arguments that capture a log type; the user-defined one (8) is kept in the settings.
+		/// </summary>
+		private static string LogArgs (int type) {
+			string[] args = { "logcat -v threadtime -b main -b system", "logcat -v threadtime -b main", "logcat -v threadtime -b system",
+				"shell cat /proc/kmsg", "logcat -v threadtime -b events", "logcat -v threadtime -b radio",
+				"logcat -v threadtime -b main -b system -b radio -b events", "shell cat /d/tzdbg/qsee_log" };
+			return type == 8 ? Reg.SettingValue_GET( "SetPuss_UserLogCmd", args[0] ) : args[type];
+		}
+
+		/// <summary>
+		/// Empties the view and the device's buffers of the chosen log type (the kernel and QSEE
+		/// logs have none); the capture file keeps its lines.
 		/// </summary>
 		private void tsbClear_Click (object sender, EventArgs e) {
-			ShellLib.GetInstance().ExecueteADB( (curDevice.Length > 0 ? "-s " + curDevice + " " : "") + "logcat -c", out sBgwResult, out sBgwError );
+			string arg = LogArgs( tscbLogType.SelectedIndex ), buffers = "";
+			foreach( Match m in Regex.Matches( arg, @"-b \S+" ) )
+				buffers += m.Value + " ";
+			if( arg.StartsWith( "logcat" ) )
+				ShellLib.GetInstance().ExecueteADB( (curDevice.Length > 0 ? "-s " + curDevice + " " : "") + "logcat " + buffers + "-c", out sBgwResult, out sBgwError );
 			bgwReader_bClearList = true;
 			timerReadLog_Tick( sender, e );
 		}

@@ -30,7 +30,8 @@ namespace Lorleno
 
       public void Execute(String exeFile, String sArg, out String sResult, out String sError)
       {
-         mProcess = new Process();
+         // Kill() may drop mProcess from another thread; this call keeps to the process it started.
+         Process process = mProcess = new Process();
 
          // Prepare the process to run
          ProcessStartInfo start = new ProcessStartInfo();
@@ -48,15 +49,15 @@ namespace Lorleno
          start.Arguments = sArg;
 
          // Enable raising events because Process does not raise events by default
-         mProcess.EnableRaisingEvents = false;
+         process.EnableRaisingEvents = false;
          // Set the Process object created to use the information
          // contained in the ProcessStartInfo instance
-         mProcess.StartInfo = start;
+         process.StartInfo = start;
 
          // Start the process
          try
          {
-            mProcess.Start();
+            process.Start();
          }
          catch (System.ComponentModel.Win32Exception winEx)
          {
@@ -87,8 +88,8 @@ namespace Lorleno
 
          try
          {
-            String _sResult = mProcess.StandardOutput.ReadToEnd();
-            String _sError = mProcess.StandardError.ReadToEnd();
+            String _sResult = process.StandardOutput.ReadToEnd();
+            String _sError = process.StandardError.ReadToEnd();
 
             sResult = _sResult;
             sError = _sError;
@@ -99,7 +100,7 @@ namespace Lorleno
             sError = "error occurs: " + _ex.ToString();
          }
 
-        if (mProcess != null) mProcess.Close();
+         process.Close();
       }
 
       public void ExecueteADB(String sArg, out String sResult, out String sError)
@@ -178,8 +179,8 @@ namespace Lorleno
             {
                if (!mProcess.HasExited)
                {
+                  // The call that started the process reads what is left and closes it.
                   mProcess.Kill();
-                  mProcess.Close();
                }
             }
             catch (Exception ex)
@@ -197,7 +198,7 @@ namespace Lorleno
 
       public void AdbLogcatAsync(String sArg, String sOutfile, out String sResult, out String sError)
       {
-         mProcess = new Process();
+         Process process = mProcess = new Process();
 
          // Prepare the process to run
          ProcessStartInfo start = new ProcessStartInfo();
@@ -248,9 +249,9 @@ namespace Lorleno
             Console.WriteLine(ex.ToString());
          }
 
-         mProcess.BeginOutputReadLine();
-         // Kill() from another thread may close and drop the process while this waits.
-         try { mProcess.WaitForExit(); mProcess.Close(); } catch (Exception) { }
+         process.BeginOutputReadLine();
+         // Kill() from another thread may drop mProcess while this waits.
+         try { process.WaitForExit(); process.Close(); } catch (Exception) { }
          mProcess = null;
          fileStreamOutput.Flush();
          fileStreamOutput.Close();

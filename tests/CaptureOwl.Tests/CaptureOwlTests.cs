@@ -308,7 +308,7 @@ public class CaptureOwlTests
     }
 
     [Fact]
-    public void Batch_Stop_EndsTheRunningCommandAndKeepsTheLog()
+    public void Batch_StopOrWatchdog_EndsTheRunningCommandAndKeepsTheLog()
     {
         using (CaptureOwlForm form = StartConnected())
         {
@@ -335,6 +335,13 @@ public class CaptureOwlTests
             Assert.Contains("[Shareware version]", Log(form));
             Assert.Contains(">> adb -s " + Serial + " logcat", Log(form));
             Assert.Contains("\nafter", Log(form));
+
+            // Without Stop, the watchdog ends the command once its 7 s are up.
+            Get<TextBox>(form, "tbCmds").Text = "adb logcat";
+            Get<Button>(form, "btnDoit").PerformClick();
+            BackgroundWorker timedOut = Get<BackgroundWorker>(form, "bgwAdb");
+            Assert.True(StubEnv.PumpUntil(() => AdbLogcatRunning()), Log(form));
+            Assert.True(StubEnv.PumpUntil(() => !AdbLogcatRunning() && !timedOut.IsBusy && Idle(form), 15000), Log(form));
         }
     }
 

@@ -390,8 +390,8 @@ namespace Lorleno
                 }
                 Invoke(printDelegate);
                 // The watchdog restarts before every command, so the timeout applies to each
-                // command rather than to the whole batch.
-                timerBgwWatcher_Refresh(timerBgwWatcher.Interval);
+                // command rather than to the whole batch. Its timer belongs to the UI thread.
+                Invoke((MethodInvoker)delegate { timerBgwWatcher_Refresh(timerBgwWatcher.Interval); });
                 // With no device selected, curDevice is empty and no "-s" is passed, so adb picks
                 // its default device.
                 mShellLib.ExecueteADB(setDevice + adbArg, out sBgwResult, out sBgwError);

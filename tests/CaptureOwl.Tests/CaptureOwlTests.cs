@@ -284,6 +284,16 @@ public class CaptureOwlTests
             Assert.True(sent(11), Log(form));
             Assert.Equal("text it's me", Inputs()[10]);
             Assert.Equal("it's me", text.Items[0]);
+
+            // A press that moves a pixel is still a tap, and a straight vertical drag a swipe.
+            Call(form, "pbScreen_MouseDown", pb, new MouseEventArgs(MouseButtons.Left, 1, w / 2, h, 0));
+            Call(form, "pbScreen_MouseUp", pb, new MouseEventArgs(MouseButtons.Left, 1, w / 2 + 1, h, 0));
+            Assert.True(sent(12), Log(form));
+            Assert.Matches("^tap 5[0-9][0-9] 1920$", Inputs()[11]);
+            Call(form, "pbScreen_MouseDown", pb, new MouseEventArgs(MouseButtons.Left, 1, w / 2, 0, 0));
+            Call(form, "pbScreen_MouseUp", pb, new MouseEventArgs(MouseButtons.Left, 1, w / 2, h, 0));
+            Assert.True(sent(13), Log(form));
+            Assert.Matches("^swipe (5[0-9][0-9]) 0 \\1 1920$", Inputs()[12]);
         }
         using (CaptureOwlForm form = Start())
         {
@@ -312,9 +322,12 @@ public class CaptureOwlTests
     {
         using (CaptureOwlForm form = StartConnected())
         {
-            Get<TextBox>(form, "tbCmds").Text = "adb logcat -v brief\r\nadb shell echo after-stop";
+            Get<TextBox>(form, "tbCmds").Text = "adb shell echo before-stop\r\nadb logcat -v brief\r\nadb shell echo after-stop";
             Get<Button>(form, "btnDoit").PerformClick();
             Assert.True(StubEnv.PumpUntil(() => AdbLogcatRunning()), Log(form));
+            // The batch stays busy after its first command.
+            Assert.Contains("\nbefore-stop", Log(form));
+            Assert.False(Get<Button>(form, "btnDoit").Enabled);
             StubEnv.PumpUntil(() => false, 1000);
 
             BackgroundWorker stopped = Get<BackgroundWorker>(form, "bgwAdb");
@@ -322,11 +335,12 @@ public class CaptureOwlTests
             Assert.True(StubEnv.PumpUntil(() => !AdbLogcatRunning()));
             Assert.True(Idle(form));
 
-            // The stopped worker ends on its own: the log holds what logcat printed, and the
-            // rest of the batch ran.
+            // The stopped worker ends on its own: the log holds what logcat printed, the rest of
+            // the batch is dropped, and the stop is reported.
             Assert.True(StubEnv.PumpUntil(() => !stopped.IsBusy));
             Assert.True(Log(form).Contains("I/ServiceManager(  512): Waiting for service AtCmdFwd..."), Log(form));
-            Assert.Contains("\nafter-stop", Log(form));
+            Assert.DoesNotContain("\nafter-stop", Log(form));
+            Assert.True(StubEnv.PumpUntil(() => Log(form).Contains("ADB Canceled") && Log(form).Contains("Time Out.")), Log(form));
             Assert.DoesNotContain("error occurs", Log(form));
             Get<TextBox>(form, "tbCmds").Text = "adb shell echo after";
             Get<Button>(form, "btnDoit").PerformClick();

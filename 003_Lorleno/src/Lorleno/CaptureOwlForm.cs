@@ -273,10 +273,11 @@ namespace Lorleno
         private void OnCapture_Complete(string sArg, string result, string err)
         {
             // 다른 쓰레드에서 실행할수 없으므로 가상함수로 전환하여 구동 한다.
-            Invoke((MethodInvoker)delegate
-            {
-                isRunning = false;
-            });
+            if (result == "Batch_Complete")
+                Invoke((MethodInvoker)delegate
+                {
+                    isRunning = false;
+                });
             if (err != "")
                 printResult(err);
 
@@ -375,15 +376,23 @@ namespace Lorleno
             MethodInvoker handlerDelegate = null;
 
             string adbArg;
+            // This run's own results: a stopped worker may still end its command while a new batch runs.
+            string sBgwResult = "", sBgwError = "";
             foreach (string arg in sBgwArgList)
             {
+                // Stop and the watchdog cancel the rest of the batch.
+                if (((System.ComponentModel.BackgroundWorker)sender).CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 adbArg = arg;
                 if (adbArg == null || adbArg.Length == 0)
                     continue;
 
-                // Each delegate is built once and reused. It reads the shared adbArg, sBgwResult
-                // and sBgwError when it runs, and Invoke is synchronous, so each call sees the
-                // current command's values.
+                // Each delegate is built once and reused. It reads adbArg, sBgwResult and sBgwError
+                // when it runs, and Invoke is synchronous, so each call sees the current command's
+                // values.
                 if (printDelegate == null)
                 {
                     printDelegate = delegate() { printResult(">> adb " + setDevice + adbArg, Color.Blue); };
@@ -417,12 +426,17 @@ namespace Lorleno
         /// </summary>
         private void bgwAdb_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // A worker that stopAdbWorker replaced stays silent while a newer batch runs.
+            if (sender != bgwAdb && bgwAdb.IsBusy)
+                return;
             timerBgwWatcher.Stop();
 
             if (e.Error != null)
             {
                 printText(e.Error.Message);
                 rtbText.Text = e.Error.Message;
+                // No handler gets a Batch_Complete to end the busy state.
+                isRunning = false;
                 return;
             }
             else if (e.Cancelled)
@@ -489,9 +503,9 @@ namespace Lorleno
 
         /// <summary>
         /// Clears the busy state first so the buttons come back even if the worker never finishes.
-        /// Kill ends the adb process that ExecueteADB is waiting on. Because DoWork never checks
-        /// CancellationPending, the worker is replaced with a fresh one with the same handlers, so
-        /// a new batch can start at once.
+        /// Kill ends the adb process that ExecueteADB is waiting on. Because DoWork checks
+        /// CancellationPending only between commands, the worker is replaced with a fresh one with
+        /// the same handlers, so a new batch can start at once.
         /// </summary>
         private void stopAdbWorker()
         {
@@ -512,7 +526,8 @@ namespace Lorleno
         private void executeAdbCmd_CompleteDefault(string sArg, string result, string err)
         {
             // 다른 쓰레드에서 실행할수 없으므로 가상함수로 전환하여 구동 한다.
-            Invoke((MethodInvoker)delegate { isRunning = false; });
+            if (result == "Batch_Complete")
+                Invoke((MethodInvoker)delegate { isRunning = false; });
             if (err != "")
                 printResult(err);
 
@@ -712,9 +727,11 @@ namespace Lorleno
         {
             if (tsbConnect.Text == "Connect")       // 커넥트 버튼 클릭
             {
-                // The designer's "ADB device list" placeholder is never selected as a device.
+                // The designer's "ADB device list" and the refresh's "Not Ready." placeholders are
+                // never selected as a device.
                 if (tscbDevices.SelectedItem != null &&
-                    tscbDevices.SelectedItem.ToString() != "ADB device list")
+                    tscbDevices.SelectedItem.ToString() != "ADB device list" &&
+                    tscbDevices.SelectedItem.ToString() != "Not Ready.")
                 {
                     selectCurDevice(tscbDevices.SelectedItem.ToString());
 
@@ -784,6 +801,7 @@ namespace Lorleno
                 if (img.Width > img.Height)
                 {
                     pbScreen.Image = RotateImage(img);
+                    img.Dispose();
                     isPicRotated = true;
                 }
                 else
@@ -827,7 +845,8 @@ namespace Lorleno
         // ADB Devices
         void getDevicePhysicalSize_Complete(string sArg, string result, string err)
         {
-            Invoke((MethodInvoker)delegate { isRunning = false; });
+            if (result == "Batch_Complete")
+                Invoke((MethodInvoker)delegate { isRunning = false; });
             if (err != "")
                 printResult(err, Color.Red);
 
@@ -981,7 +1000,7 @@ namespace Lorleno
             int posX = pt.X;
             int posY = pt.Y;
 
-            if (bPbScreen_MousePressed && Math.Abs((nMousStartX - posX) * (nMousStartY * posY)) > 100)
+            if (bPbScreen_MousePressed && (nMousStartX - posX) * (nMousStartX - posX) + (nMousStartY - posY) * (nMousStartY - posY) > 100)
                 StatusText = string.Format("({0}, {1}) -> ({2}, {3})", nMousStartX, nMousStartY, posX, posY);
             else
                 StatusText = string.Format("({0}, {1})", posX, posY);
@@ -998,7 +1017,7 @@ namespace Lorleno
             Point pt = pbScreen_GetPos(e.X, e.Y);
             int posX = pt.X;
             int posY = pt.Y;
-            if (bPbScreen_MousePressed && Math.Abs((nMousStartX - posX) * (nMousStartY * posY)) > 100)
+            if (bPbScreen_MousePressed && (nMousStartX - posX) * (nMousStartX - posX) + (nMousStartY - posY) * (nMousStartY - posY) > 100)
             {
                 sendSwipe(nMousStartX, nMousStartY, posX, posY);
             }
@@ -1051,7 +1070,8 @@ namespace Lorleno
         void refreshScreen_Complete(string sArg, string result, string err)
         {
             // 다른 쓰레드에서 실행할수 없으므로 가상함수로 전환하여 구동 한다.
-            Invoke((MethodInvoker)delegate { isRunning = false; });
+            if (result == "Batch_Complete")
+                Invoke((MethodInvoker)delegate { isRunning = false; });
             if (err != "")
                 printResult(err, Color.Red);
 
@@ -1126,7 +1146,7 @@ namespace Lorleno
                 }
                 catch (Exception ex)
                 {
-                    printException(ex);
+                    printResult(ex.Message);
                 }
                 fileFrom = "";
             }

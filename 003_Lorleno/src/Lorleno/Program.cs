@@ -67,7 +67,7 @@ namespace Lorleno
          String post_param = String.Format("mn=YOUR_APP_ID&app_name={0}&version={1}&ip_addr={2}&content={3}&title={4}&username={5}&domain={6}",
                                              Application.ProductName, sVer,
                                              DreamyUtils.INet.Client_IP,
-                                             content, title, Environment.UserName, Environment.UserDomainName);
+                                             Uri.EscapeDataString(content), Uri.EscapeDataString(title), Environment.UserName, Environment.UserDomainName);
 
          DreamyUtils.INet.SendRequestPost("http://www.updates.example/dtf/bugreport/write.php", post_param);
       }
@@ -101,7 +101,7 @@ namespace Lorleno
                                              Application.ProductName, sVer,
                                              DreamyUtils.INet.Client_IP,
                                              Environment.OSVersion.Platform.ToString(), Environment.OSVersion.VersionString,
-                                             content, title, Environment.UserName, Environment.UserDomainName);
+                                             Uri.EscapeDataString(content), Uri.EscapeDataString(title), Environment.UserName, Environment.UserDomainName);
 
          DreamyUtils.INet.SendRequestPost("http://www.updates.example/dtf/sayhello/write.php", post_param);
       }
@@ -128,7 +128,7 @@ namespace Lorleno
                                              Application.ProductName, sVer,
                                              DreamyUtils.INet.Client_IP,
                                              Environment.OSVersion.Platform.ToString(), Environment.OSVersion.VersionString,
-                                             content, title, Environment.UserName, Environment.UserDomainName);
+                                             Uri.EscapeDataString(content), Uri.EscapeDataString(title), Environment.UserName, Environment.UserDomainName);
 
          DreamyUtils.INet.SendRequestPost("http://www.updates.example/dtf/sayhello/write.php", post_param);
       }

@@ -88,8 +88,10 @@ namespace Lorleno
 
          try
          {
+            // Standard error is read alongside, so a child that fills it first does not block.
+            System.Threading.Tasks.Task<String> error = process.StandardError.ReadToEndAsync();
             String _sResult = process.StandardOutput.ReadToEnd();
-            String _sError = process.StandardError.ReadToEnd();
+            String _sError = error.Result;
 
             sResult = _sResult;
             sError = _sError;
@@ -227,6 +229,7 @@ namespace Lorleno
          try
          {
             mProcess.Start();
+            process.BeginOutputReadLine();
          }
          catch (System.ComponentModel.Win32Exception winEx)
          {
@@ -249,7 +252,6 @@ namespace Lorleno
             Console.WriteLine(ex.ToString());
          }
 
-         process.BeginOutputReadLine();
          // Kill() from another thread may drop mProcess while this waits.
          try { process.WaitForExit(); process.Close(); } catch (Exception) { }
          mProcess = null;

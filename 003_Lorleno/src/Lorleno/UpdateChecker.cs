@@ -24,7 +24,7 @@ namespace Lorleno
          
          try
          {
-            if (aNow.Length > 0 && aDate.Length > 0 && aNow.Substring(0, aNow.Length-1) == aDate.Substring(0, aDate.Length-1))
+            if (aNow.Length > 0 && aDate.Length > 0 && aNow == aDate)
                return;
          }
          catch (Exception ex)

@@ -347,6 +347,22 @@ public class ToolWindowTests
         Assert.True(StubEnv.PumpUntil(() => Installed("com.example.beta") == null && Installed("com.example.alpha") == null));
         Assert.True(StubEnv.PumpUntil(() => Get<ToolStripButton>(form, "tsbApkInstall").Enabled));
 
+        // A checked APK whose file is gone is passed over and the next one still installs; uninstall
+        // passes over one with no package name. Both batches end with the loading circle stopped.
+        FenmeTec.LoadingCircle circle = Get<FenmeTec.LoadingCircle>(form, "loadingCircle");
+        data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(dir, "gone.apk") });
+        Call(form, "lvApkList_DragDrop", lv, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+        lv.Items[3].Checked = true;
+        File.Move(apkA, apkA + ".gone");
+        Get<ToolStripButton>(form, "tsbApkInstall").PerformClick();
+        Assert.True(StubEnv.PumpUntil(() => Installed("com.example.beta") != null && !circle.Visible));
+        File.Move(apkA + ".gone", apkA);
+        AnswerYes();
+        Get<ToolStripButton>(form, "tsbApkUninstall").PerformClick();
+        Assert.True(StubEnv.PumpUntil(() => Installed("com.example.beta") == null && !circle.Visible));
+        lv.Items[3].Remove();
+        Call(form, "SaveApkList");
+
         // The list, the checks and the options are there again in the next window.
         form.Close();
         main.tsbApkMngr_Click(null, null);

@@ -720,6 +720,12 @@ namespace Lorleno
             {
                 lvApkList.FocusedItem.Checked = !lvApkList.FocusedItem.Checked;
             }
+
+            if (bIsWorking)
+            {
+                printText("Now ADB (un)install is on the way.");
+                return;
+            }
             
             mWorkingApkCurIdx = 0;
             
@@ -835,6 +841,8 @@ namespace Lorleno
             if (!File.Exists(filepath))
             {
                 printText("Apk file not exist!!!");
+                //the next one goes on once the caller has moved the index
+                this.BeginInvoke(new MethodInvoker(() => OnInstall_Complete(filepath, "", "")));
                 return;
             }
 
@@ -937,7 +945,12 @@ namespace Lorleno
 
         private void DoUninstallApk(string packageName)
         {
-            if (packageName == null || packageName.Length == 0) return;
+            if (packageName == null || packageName.Length == 0)
+            {
+                //the next one goes on once the caller has moved the index
+                this.BeginInvoke(new MethodInvoker(() => OnUninstall_Complete(packageName, "", "")));
+                return;
+            }
 
             printText(Path.GetFileName(packageName) + " package being removed...");
 
@@ -1005,6 +1018,12 @@ namespace Lorleno
         private void menuApkUninstall_Click(object sender, EventArgs e)
         {
             if (lvApkList.FocusedItem == null) return;
+
+            if (bIsWorking)
+            {
+                printText("Now ADB (un)install is on the way.");
+                return;
+            }
 
             string msg = lvApkList.FocusedItem.SubItems[chPackName.Index].Text + "를 제거 하시겠습니까?";
             if (!DreamyUtils.Str.IsKoreanSystem())

@@ -173,6 +173,12 @@ public class ToolWindowTests
                 i.Selected = i.Focused = (i.Text == name);
         };
 
+        // The help lines are no files: a double-click or Delete on one passes them over.
+        select(lv.Items[0].Text);
+        Call(form, "lvFiles_DoubleClick", lv, EventArgs.Empty);
+        AnswerYes();
+        Call(form, "lvFiles_KeyDown", lv, new KeyEventArgs(Keys.Delete));
+
         // Root: the device's folders in the list and under "/" in the tree.
         Get<Button>(form, "btnGotoRoot").PerformClick();
         Assert.Contains("sdcard", Names(lv));
@@ -231,6 +237,11 @@ public class ToolWindowTests
         try { Get<ToolStripButton>(form, "tsbPreview").PerformClick(); }
         catch (System.ComponentModel.Win32Exception) { }
         Assert.True(File.Exists(preview));
+        File.Delete(preview);
+        form.setCurrentDevice("NOSUCHDEV");
+        Get<ToolStripButton>(form, "tsbPreview").PerformClick();
+        Assert.False(File.Exists(preview), "a failed pull leaves nothing to open");
+        form.setCurrentDevice(Serial);
 
         // Pull to a PC folder, push a PC file, drop one to push it.
         string pc = TempDir();

@@ -157,7 +157,7 @@ namespace Lorleno
         private void lvFiles_DoubleClick(object sender, EventArgs e)
         {
             ListViewItem item = lvFiles.FocusedItem;
-            if (item == null) { return; }
+            if (item == null || item.SubItems.Count < 3) { return; }
 
             String type = item.SubItems[2].Text;
             if (type == "Directory" || type == "Symbol link")
@@ -437,7 +437,7 @@ namespace Lorleno
             {
                 mShellLib.ExecueteADB(sArg, out result, out err);
             }
-            catch (Exception ex) { printText(ex.Message); }
+            catch (Exception ex) { err = ex.Message; }
 
             if (err.Length > 0) { lastErrMsg = err; }
             printText("adb " + sArg);
@@ -509,7 +509,7 @@ namespace Lorleno
             {
                 foreach (ListViewItem lvi in lvFiles.SelectedItems)
                 {
-
+                    if (lvi.SubItems.Count < 3) { continue; }
                     String classify = "rm";
                     if (lvi.SubItems[2].Text == "Directory" || lvi.SubItems[2].Text == "Symbol link")
                     {
@@ -604,7 +604,7 @@ namespace Lorleno
 
             DoPullFile(orgfile, temppath);
 
-            System.Diagnostics.Process.Start(temppath);
+            if (System.IO.File.Exists(temppath)) { System.Diagnostics.Process.Start(temppath); }
         }
 
         String catFileReloadCmd = "";
@@ -667,6 +667,7 @@ namespace Lorleno
                 String classify = "";
                 foreach (ListViewItem lvi in lvFiles.SelectedItems)
                 {
+                    if (lvi.SubItems.Count < 3) { continue; }
                     classify = lvi.SubItems[2].Text;
                     if (classify == "Directory" || classify =="Symbol link")
                     {
@@ -686,10 +687,10 @@ namespace Lorleno
         {
             String result = "";
             String err = "";
-            String command = "pull \"" + srcpath + "\" \"" + dstpath + "\"";
 
             srcpath = srcpath.Replace("//", "/");
             dstpath = dstpath.Replace("\\\\", "\\");
+            String command = "pull \"" + srcpath + "\" \"" + dstpath + "\"";
 
             ExecueteADB(command, out result, out err);
             if(result.Length > 0) { printText(result); }

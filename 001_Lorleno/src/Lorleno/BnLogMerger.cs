@@ -145,10 +145,12 @@ namespace Lorleno {
 
 		private void btnCancel_Click(object sender, System.EventArgs e) {
 			if (USE_BACKGROUND_WORKER) {
-				// Cancellation is only requested here; StartMerge never checks
-				// CancellationPending, and the form closes at once either way.
-				if (this.bgwMerger.IsBusy)
+				// StartMerge stops at its next step once cancellation is requested, and
+				// RunWorkerCompleted closes the form when the worker has stopped.
+				if (this.bgwMerger.IsBusy) {
 					this.bgwMerger.CancelAsync();
+					return;
+				}
 			}
 			this.Close();
 		}
@@ -157,16 +159,16 @@ namespace Lorleno {
 		private bool StartMerge() {
 			try {
 				this._bgwStatus = "Reading log file : " + Path.GetFileName(src1);
-				if (!ReadLogFile (mPussArray1, src1))
+				if (!ReadLogFile (mPussArray1, src1) || this.bgwMerger.CancellationPending)
 					return false;
 
 
 				this._bgwStatus = "Reading log file : " + Path.GetFileName(src2);
-				if (!ReadLogFile (mPussArray2, src2))
+				if (!ReadLogFile (mPussArray2, src2) || this.bgwMerger.CancellationPending)
 					return false;
 
 				this._bgwStatus = "Merging files...";
-				if (!RearrangeLogs ())
+				if (!RearrangeLogs () || this.bgwMerger.CancellationPending)
 					return false;
 
 				this._bgwStatus = "Saving merged file...";
@@ -204,13 +206,14 @@ namespace Lorleno {
 			}
 
 			Encoding encoding = this.pParent.GetEncoding();
-			FileStream fs = new FileStream (filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 			int idx = 0;
-			int logIdx = pParent.tscbLogType.SelectedIndex;
+			// The worker thread leaves the window's log type control alone.
+			int logIdx = USE_BACKGROUND_WORKER ? -1 : pParent.tscbLogType.SelectedIndex;
 
 			if (!USE_BACKGROUND_WORKER) {
 				pParent.tscbLogType.SelectedIndex = pParent.Log_InferenceLogTypeByName(filename);
 			}
+			FileStream fs = new FileStream (filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
 			try {
 				using (StreamReader sr = new StreamReader (fs, encoding)) {
@@ -247,7 +250,8 @@ namespace Lorleno {
 			}
 			finally {
 				// The log type selection is restored whether or not the read succeeds.
-				pParent.tscbLogType.SelectedIndex = logIdx;
+				if (!USE_BACKGROUND_WORKER)
+					pParent.tscbLogType.SelectedIndex = logIdx;
 				fs.Close();
 			}
 			return true;

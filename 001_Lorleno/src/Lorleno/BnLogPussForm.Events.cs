@@ -744,6 +744,7 @@ namespace Lorleno
                 else
                 {
                     System.Windows.Forms.MessageBox.Show("Merge Failed : " + merger.ErrorMsg, "Merge failed!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    merger.Dispose();
                 }
 
             }

@@ -239,6 +239,18 @@ public class LogPussViewTests : IDisposable
             Enumerable.Range(0, Rows(merged)).Select(i => merged.lvList.Items[i].SubItems[8].Text).ToArray());
         File.Delete(merged.logFile);
         merged.Close();
+
+        // Cancel stops the merge before anything is saved.
+        BnLogMerger cancelled = null;
+        Answer<BnLogMerger>(m => { cancelled = m; Click(m, "btnCancel_Click"); });
+        AnswerMessage(text => DialogResult.OK);
+        AnswerFile(Temp("big.log", Enumerable.Repeat(Lines[0], 200000).ToArray()));
+        Call(f, "tsbFileCombine_Click", null, null);
+        Assert.True(StubEnv.PumpUntil(() => !Get<System.ComponentModel.BackgroundWorker>(cancelled, "bgwMerger").IsBusy, 60000));
+        string dst = Get<string>(cancelled, "dst");
+        bool written = File.Exists(dst);
+        File.Delete(dst);
+        Assert.False(written);
         f.Close();
     }
 
@@ -305,6 +317,9 @@ public class LogPussViewTests : IDisposable
         // Kernel lines the patterns take: the level becomes priority, the text up to ':' the tag.
         Assert.Equal("07-05|15:43:35.465|W|3:ERROR||bssid=[EB]|bssid=[EB]: New Candidate",
             Parsed(f.Log_MFL_Parse("<3>[07-05 15:43:35.465] bssid=[EB]: New Candidate")));
+        // A one-digit month is padded with a space and still takes the fixed kernel layout.
+        Assert.Equal("7-05|15:43:37.528 ( 3288.899489)|I|4:WARNING||ioctl|ioctl: test printk",
+            Parsed(f.Log_MFL_Parse("<4>[ 3288.899489 /  7-05 15:43:37.528]ioctl: test printk")));
         // Named levels map onto letters; the component and id are folded into the message.
         Assert.Equal("2013-01-08|21:35:56.330|I||1641|WebProcess|[WebProcess:1641] CONSOLE: js loaded",
             Parsed(f.Log_MFL_Parse("2013-01-08 21:35:56.330 [INFO] [WebProcess:1641 (Renderer)] - CONSOLE: js loaded")));

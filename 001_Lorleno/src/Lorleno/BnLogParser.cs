@@ -310,7 +310,7 @@ namespace Lorleno
 				&& carr[16]==' '
 				&& carr[17]=='/'
 				&& carr[18]==' '
-				&& IsDigit(carr[19])
+				&& (carr[19]==' ' || IsDigit(carr[19]))
 				&& IsDigit(carr[20])
 				&& carr[21]=='-'
 				&& IsDigit(carr[22])
@@ -343,7 +343,7 @@ namespace Lorleno
 			// The digit inside "<5>" is held in pid briefly and turned into a priority by the
 			// switch below.
 			item.pid=strLine.Substring(1,1);
-			item.date=strLine.Substring(19, 5);
+			item.date=strLine.Substring(19, 5).Trim();
 			// Puts the wall-clock time first and the uptime in parentheses, e.g. "03:35:31.313
 			// (21776.711297)".
 			item.time=string.Format("{0} ({1})", strLine.Substring(25,12),strLine.Substring(4,12));

@@ -213,7 +213,7 @@ namespace Lorleno
 
         ~BnLogPussForm()
         {
-            this.Dispose();
+            this.Dispose(false);
         }
         
         /// <summary>
@@ -831,6 +831,7 @@ namespace Lorleno
             catch (Exception ex)
             {
                 this.pMain.printException(ex);
+                return false;
             }
 
             {

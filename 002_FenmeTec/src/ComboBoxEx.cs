@@ -97,6 +97,10 @@ namespace FenmeTec
                 Items.Remove(str);
             }
             Items.Insert(0, str);
+            while (MRU_MAX_NUM > 0 && Items.Count > MRU_MAX_NUM)
+            {
+                Items.RemoveAt(Items.Count - 1);
+            }
             PushMruList(str);
             Text = str;
         }

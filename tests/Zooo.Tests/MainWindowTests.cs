@@ -344,6 +344,15 @@ public class MainWindowTests
             Assert.True(StubEnv.PumpUntil(() => devices.Items.Contains(Serial())));
             Assert.Contains("devices", File.ReadAllText(calls));
 
+            // A call started while a slow one still runs answers with its own output; the stopped one answers nothing.
+            List<string> answers = new List<string>();
+            f.startAdbWorker("shell logcat", (a, r, err) => answers.Add("slow: " + r), 0);
+            Assert.True(StubEnv.PumpUntil(() => File.ReadAllText(calls).Contains("shell logcat")));
+            f.startAdbWorker("devices", (a, r, err) => answers.Add(r), 3000);
+            Assert.True(StubEnv.PumpUntil(() => answers.Count > 0));
+            StubEnv.PumpUntil(() => answers.Count > 1, 1000);
+            Assert.StartsWith("List of devices attached", answers.Single());
+
             // The name is kept for the next start.
             MDIParent second = ZoooFixture.Start();
             ZoooFixture.Close(second);
@@ -483,6 +492,11 @@ public class MainWindowTests
             Assert.Equal(new[] { "Notepad", "Command Prompt", "Explorer" }, titles());
             ToolStrip bar = Get<ToolStrip>(f, "toolStripExternalTools");
             Assert.Equal(new[] { "Notepad", "Explorer" }, bar.Items.Cast<ToolStripItem>().Where(b => b.Tag is ToolManager.Tool).Select(b => b.Text).ToArray());
+            // A pass over the tools that stops early leaves the next one whole.
+            ToolManager.Tools tools = Get<ToolManager.Tools>(f, "mTools");
+            foreach (ToolManager.Tool first in tools)
+                break;
+            Assert.Equal(3, tools.Cast<ToolManager.Tool>().Count());
 
             // Add a tool, drop one; the locked fixed tool cannot be removed.
             string outDir = TempDir();
@@ -522,6 +536,15 @@ public class MainWindowTests
             Assert.Equal("Tools.xml " + outDir, prompted);
             string copy = Path.Combine(outDir, Environment.UserName + ".xml");
             Assert.True(StubEnv.PumpUntil(() => File.Exists(copy) && new FileInfo(copy).Length > 0, 5000));
+
+            // A user file without the fixed tool's place: the fixed tool goes in among the user tools, none is lost.
+            ZoooFixture.Close(f);
+            File.WriteAllText(toolsXml, "<ToolInfo>" + string.Concat(new[] { "A", "B", "C" }.Select((t, i) => "<ToolData><Title>" + t
+                + "</Title><Command>true</Command><Arguments /><InitialDir /><Prompt>false</Prompt><ImageIndex>-1</ImageIndex><ShortcutKey>0</ShortcutKey><ShowOnToolbar>false</ShowOnToolbar><Index>"
+                + i + "</Index></ToolData>")) + "</ToolInfo>");
+            f = ZoooFixture.Start();
+            toolsMenu = Get<ToolStripMenuItem>(f, "toolsMenu");
+            Assert.Equal(new[] { "A", "B", "Explorer", "C" }, titles());
         }
         finally
         {
@@ -565,13 +588,15 @@ public class MainWindowTests
         if (INet.IsConnectedToInternet())
         {
             int mails = ZoooFixture.Records("mail").Count;
-            ZoooFixture.Call(ProgramType, "SendException", new InvalidOperationException("crash " + Guid.NewGuid()));
+            ZoooFixture.Call(ProgramType, "SendException", new InvalidOperationException("crash a+b&c=d " + Guid.NewGuid()));
             Assert.True((bool)ZoooFixture.Call(f, "OnFirstContact"));
-            ZoooFixture.Call(ProgramType, "SendAppStatic", "Used for 00:05:00");
+            ZoooFixture.Call(ProgramType, "SendAppStatic", "Used for 00:05:00 & 1+1=2");
 
-            Assert.Contains("crash ", ZoooFixture.Records("bugreport").Last());
+            Assert.Contains("crash a+b&c=d ", ZoooFixture.Records("bugreport").Last());
+            Assert.Contains("content=+ User : ", ZoooFixture.Records("bugreport").Last());
             Assert.Contains("Started to use this product.", ZoooFixture.Records("sayhello").Last());
-            Assert.Contains("content=Used for 00:05:00", ZoooFixture.Records("appstat").Last());
+            Assert.Contains("content=+ User : ", ZoooFixture.Records("sayhello").Last());
+            Assert.Contains("content=Used for 00:05:00 & 1+1=2", ZoooFixture.Records("appstat").Last());
             List<string> newMails = ZoooFixture.Records("mail").Skip(mails).ToList();
             Assert.Contains(newMails, m => m.Contains("[BUG_REPORT] "));
             Assert.Contains(newMails, m => m.Contains("[SAY_HELLO] "));

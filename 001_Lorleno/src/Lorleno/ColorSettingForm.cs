@@ -802,6 +802,7 @@ namespace Lorleno
 				fontLogBold = new Font(fontLog.FontFamily.Name, fontLog.Size, FontStyle.Bold);
 				updatePreview();
 			}
+			dlg.Dispose();
 		}
 		// 색상은 각각의 스타일별로 설정해줌
 		private void btnColorFg_Click(object sender, EventArgs e)

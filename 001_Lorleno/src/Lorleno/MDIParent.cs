@@ -2195,6 +2195,7 @@ namespace Lorleno
         String sBgwArg = "";
         String sBgwResult = "";
         String sBgwError = "";
+        BackgroundWorker bgwAdbStarted = null;
 
         private void tsbRefresh_Click(object sender, EventArgs e)
         {
@@ -2587,11 +2588,19 @@ namespace Lorleno
 
         private void bgwAdb_DoWork(object sender, DoWorkEventArgs e)
         {
-            mShellLib.ExecueteADB(sBgwArg, out sBgwResult, out sBgwError);
+            // Each call keeps its own output: a stopped call may still be finishing while a newer one runs.
+            string sResult, sError;
+            mShellLib.ExecueteADB((string)e.Argument, out sResult, out sError);
+            e.Result = new string[] { sResult, sError };
         }
 
         private void bgwAdb_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A call stopped for a newer one reports nothing; only the last call started answers.
+            if (sender != bgwAdbStarted)
+            {
+                return;
+            }
             timerBgwWatcher.Stop();
             // First, handle the case where an exception was thrown.
             if (e.Error != null)
@@ -2614,6 +2623,9 @@ namespace Lorleno
             }
             else if( adbEventHandler != null )
             {
+                string[] output = (string[])e.Result;
+                sBgwResult = output[0];
+                sBgwError = output[1];
                 adbEventHandler(sBgwArg, sBgwResult, sBgwError);
             }
         }
@@ -2639,11 +2651,13 @@ namespace Lorleno
                 timerBgwWatcher.Interval = waitTimeMsec;
                 timerBgwWatcher.Start();
             }
-            bgwAdb.RunWorkerAsync();
+            bgwAdbStarted = bgwAdb;
+            bgwAdb.RunWorkerAsync(sArg);
         }
 
         public void stopAdbWorker()
         {
+            timerBgwWatcher.Stop();
             mShellLib.Kill();
             bgwAdb.CancelAsync();
 
@@ -2735,7 +2749,7 @@ namespace Lorleno
             try
             {
                 if (todayStr.Length > 0 && previousStr.Length > 0 &&
-                    todayStr.Substring(0, todayStr.Length - 1) == previousStr.Substring(0, previousStr.Length - 1))
+                    todayStr == previousStr)
                 {
                     return;
                 }

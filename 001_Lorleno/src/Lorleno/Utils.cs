@@ -33,6 +33,7 @@ namespace Lorleno
 
             try {
                 cmd.Start();
+                cmd.Close();
             }
             catch (System.ComponentModel.Win32Exception ex) {
                 Console.WriteLine(ex.Message);

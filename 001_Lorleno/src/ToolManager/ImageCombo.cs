@@ -61,17 +61,19 @@ namespace ToolManager
 			if (ea.Index != -1)
 			{
 				ImageComboItem item = ((ImageComboItem)base.Items[ea.Index]);
+				SolidBrush brush = new SolidBrush(ea.ForeColor);
 				// With an image, the text is shifted right by the image width; without one, it
 				// starts at the left edge.
 				if (item.ImageIndex != -1)
 				{
 					_imageList.Draw(ea.Graphics, ea.Bounds.Left, ea.Bounds.Top, item.ImageIndex);
-					ea.Graphics.DrawString(item.Text, ea.Font, new SolidBrush(ea.ForeColor), ea.Bounds.Left + _imageList.ImageSize.Width, ea.Bounds.Top);
+					ea.Graphics.DrawString(item.Text, ea.Font, brush, ea.Bounds.Left + _imageList.ImageSize.Width, ea.Bounds.Top);
 				}
 				else
 				{
-					ea.Graphics.DrawString(item.Text, ea.Font, new SolidBrush(ea.ForeColor), ea.Bounds.Left, ea.Bounds.Top);
+					ea.Graphics.DrawString(item.Text, ea.Font, brush, ea.Bounds.Left, ea.Bounds.Top);
 				}
+				brush.Dispose();
 			}
 			base.OnDrawItem(ea);
 		}

@@ -11,8 +11,8 @@ namespace ToolManager
 {
     /// <summary>
     /// Owns the list of user tools and locked fixed tools and their XML file. It builds and removes
-    /// menu and toolbar items from that list. The collection is its own enumerator, so two
-    /// enumerations running at once share one position.
+    /// menu and toolbar items from that list. Each enumeration of the collection gets its own
+    /// position in the list.
     /// </summary>
     public class Tools : IEnumerable, IEnumerator
     {
@@ -191,7 +191,6 @@ namespace ToolManager
                     if (bFixedTools)
                     {
                         // A fixed tool with no saved override keeps the Index from its own file.
-                        // That can overwrite a user tool at the same position.
                         ToolInfo.FixedToolRow fr = mFixedToolInfo[tool.Title] as ToolInfo.FixedToolRow;
                         if (fr != null)
                         {
@@ -203,10 +202,15 @@ namespace ToolManager
                         tool.LockTool(true);
                     }
                     // Indexes past the end are appended, so an index of 7 in a 3-item list lands
-                    // at position 3, not 7.
+                    // at position 3, not 7. A slot already holding a loaded tool is kept: the new
+                    // tool goes in before it.
                     if (nIndex >= toolList.Count)
                     {
                         toolList.Add(tool);
+                    }
+                    else if (toolList[nIndex].Title != null)
+                    {
+                        toolList.Insert(nIndex, tool);
                     }
                     else
                     {
@@ -265,7 +269,7 @@ namespace ToolManager
                 n++;
             }
             string strFolder = Path.GetDirectoryName(strFile);
-            if (!Directory.Exists(strFolder))
+            if (strFolder.Length > 0 && !Directory.Exists(strFolder))
             {
                 Directory.CreateDirectory(strFolder);
             }
@@ -284,10 +288,12 @@ namespace ToolManager
                     n++;
                 }
             }
-            // Recorded even when parentMenu is null, with a count of 0. Building again on the same
-            // menu replaces the old record, so the earlier items can no longer be removed through
-            // it.
-            htTools[parentMenu] = new MenuInfo(nMenuIndex, n);
+            // Recorded only for a menu. Building again on the same menu replaces the old record,
+            // so the earlier items can no longer be removed through it.
+            if (parentMenu != null)
+            {
+                htTools[parentMenu] = new MenuInfo(nMenuIndex, n);
+            }
         }
 
         protected ToolStripMenuItem CreateMenuItem(Tool tool)
@@ -319,7 +325,7 @@ namespace ToolManager
 
         public void RemoveToolMenu(ToolStripDropDownItem parentMenu)
         {
-            MenuInfo mi = htTools[parentMenu] as MenuInfo;
+            MenuInfo mi = parentMenu != null ? htTools[parentMenu] as MenuInfo : null;
             if (mi != null)
             {
                 // Removing at the same offset each time works because later items shift down. This
@@ -353,7 +359,10 @@ namespace ToolManager
                     }
                 }
             }
-            htTools[toolBar] = new MenuInfo(nIndex, n);
+            if (toolBar != null)
+            {
+                htTools[toolBar] = new MenuInfo(nIndex, n);
+            }
         }
 
         protected ToolStripButton CreateToolBarButton(Tool tool, ToolStripItemDisplayStyle style)
@@ -381,7 +390,7 @@ namespace ToolManager
 
         public void RemoveToolBar(ToolStrip toolBar)
         {
-            MenuInfo mi = htTools[toolBar] as MenuInfo;
+            MenuInfo mi = toolBar != null ? htTools[toolBar] as MenuInfo : null;
             if (mi != null)
             {
                 for (int n = mi._toolCount; n > 0; n--)
@@ -442,7 +451,7 @@ namespace ToolManager
 
         public IEnumerator GetEnumerator()
         {
-            return (IEnumerator)this;
+            return toolList.GetEnumerator();
         }
 
         // IEnumerator
@@ -450,7 +459,7 @@ namespace ToolManager
         public bool MoveNext()
         {
             // nCurrent is one past the item Current returns. Reaching the end resets it, so the
-            // next foreach starts from the beginning again.
+            // next pass starts from the beginning again.
             if (nCurrent < toolList.Count)
             {
                 nCurrent++;
@@ -586,7 +595,9 @@ namespace ToolManager
                 // Other exceptions are only written to the console, so the user sees nothing.
                 startInfo.ErrorDialog = true;
                 startInfo.WorkingDirectory = dir;
-                Process.Start(startInfo);
+                using (Process.Start(startInfo))
+                {
+                }
             }
             catch (Exception ex)
             {

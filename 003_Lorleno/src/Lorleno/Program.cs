@@ -65,9 +65,9 @@ namespace Lorleno
 
          // http post
          String post_param = String.Format("mn=YOUR_APP_ID&app_name={0}&version={1}&ip_addr={2}&content={3}&title={4}&username={5}&domain={6}",
-                                             Application.ProductName, sVer,
-                                             DreamyUtils.INet.Client_IP,
-                                             Uri.EscapeDataString(content), Uri.EscapeDataString(title), Environment.UserName, Environment.UserDomainName);
+                                             Uri.EscapeDataString(Application.ProductName), Uri.EscapeDataString(sVer),
+                                             Uri.EscapeDataString(DreamyUtils.INet.Client_IP),
+                                             Uri.EscapeDataString(content), Uri.EscapeDataString(title), Uri.EscapeDataString(Environment.UserName), Uri.EscapeDataString(Environment.UserDomainName));
 
          DreamyUtils.INet.SendRequestPost("http://www.updates.example/dtf/bugreport/write.php", post_param);
       }
@@ -98,10 +98,10 @@ namespace Lorleno
          SendMail(receiver, title, content);
 
          String post_param = String.Format("mn=YOUR_APP_ID&app_name={0}&version={1}&ip_addr={2}&platform={3}&os={4}&content={5}&title={6}&username={7}&domain={8}",
-                                             Application.ProductName, sVer,
-                                             DreamyUtils.INet.Client_IP,
-                                             Environment.OSVersion.Platform.ToString(), Environment.OSVersion.VersionString,
-                                             Uri.EscapeDataString(content), Uri.EscapeDataString(title), Environment.UserName, Environment.UserDomainName);
+                                             Uri.EscapeDataString(Application.ProductName), Uri.EscapeDataString(sVer),
+                                             Uri.EscapeDataString(DreamyUtils.INet.Client_IP),
+                                             Uri.EscapeDataString(Environment.OSVersion.Platform.ToString()), Uri.EscapeDataString(Environment.OSVersion.VersionString),
+                                             Uri.EscapeDataString(content), Uri.EscapeDataString(title), Uri.EscapeDataString(Environment.UserName), Uri.EscapeDataString(Environment.UserDomainName));
 
          DreamyUtils.INet.SendRequestPost("http://www.updates.example/dtf/sayhello/write.php", post_param);
       }
@@ -125,10 +125,10 @@ namespace Lorleno
          content = sUser + "\n\n\nStarted to use this product.";
 
          String post_param = String.Format("mn=YOUR_APP_ID&app_name={0}&version={1}&ip_addr={2}&platform={3}&os={4}&content={5}&title={6}&username={7}&domain={8}",
-                                             Application.ProductName, sVer,
-                                             DreamyUtils.INet.Client_IP,
-                                             Environment.OSVersion.Platform.ToString(), Environment.OSVersion.VersionString,
-                                             Uri.EscapeDataString(content), Uri.EscapeDataString(title), Environment.UserName, Environment.UserDomainName);
+                                             Uri.EscapeDataString(Application.ProductName), Uri.EscapeDataString(sVer),
+                                             Uri.EscapeDataString(DreamyUtils.INet.Client_IP),
+                                             Uri.EscapeDataString(Environment.OSVersion.Platform.ToString()), Uri.EscapeDataString(Environment.OSVersion.VersionString),
+                                             Uri.EscapeDataString(content), Uri.EscapeDataString(title), Uri.EscapeDataString(Environment.UserName), Uri.EscapeDataString(Environment.UserDomainName));
 
          DreamyUtils.INet.SendRequestPost("http://www.updates.example/dtf/sayhello/write.php", post_param);
       }

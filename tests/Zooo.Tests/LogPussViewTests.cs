@@ -251,6 +251,17 @@ public class LogPussViewTests : IDisposable
         bool written = File.Exists(dst);
         File.Delete(dst);
         Assert.False(written);
+
+        // So does the window's close box.
+        Answer<BnLogMerger>(m => { cancelled = m; m.Close(); });
+        AnswerMessage(text => DialogResult.OK);
+        AnswerFile(Path.Combine(dir, "big.log"));
+        Call(f, "tsbFileCombine_Click", null, null);
+        Assert.True(StubEnv.PumpUntil(() => !Get<System.ComponentModel.BackgroundWorker>(cancelled, "bgwMerger").IsBusy, 60000));
+        dst = Get<string>(cancelled, "dst");
+        written = File.Exists(dst);
+        File.Delete(dst);
+        Assert.False(written);
         f.Close();
     }
 

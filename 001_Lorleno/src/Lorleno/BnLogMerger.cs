@@ -98,6 +98,7 @@ namespace Lorleno {
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Merging log files...";
 			this.Load += new System.EventHandler(this.BnLogMerger_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BnLogMerger_FormClosing);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 
@@ -153,6 +154,14 @@ namespace Lorleno {
 				}
 			}
 			this.Close();
+		}
+
+		private void BnLogMerger_FormClosing(object sender, FormClosingEventArgs e) {
+			// The window's close box stops a running merge as Cancel does.
+			if (USE_BACKGROUND_WORKER && this.bgwMerger.IsBusy) {
+				this.bgwMerger.CancelAsync();
+				e.Cancel = true;
+			}
 		}
 		
 		/* Main Merger Logic */

@@ -1259,8 +1259,17 @@ namespace Lorleno
             loadingCircle.Visible = loadingCircle.Active = false;
         }
 
+        bool bApkInfoReread = false;
+
         private void startApkInfoReader()
         {
+            // A reader still busy with the old list keeps its arrays and reads the new list once
+            // it has ended.
+            if (bgwReader.IsBusy)
+            {
+                bApkInfoReread = true;
+                return;
+            }
             int len = lvApkList.Items.Count;
             _apkFileList = new string[len];
             _apkInfoList = new ApkInfo[len];
@@ -1394,6 +1403,12 @@ namespace Lorleno
             }
 
             pMain.StatusText = "Ready"; 
+            if (bApkInfoReread)
+            {
+                bApkInfoReread = false;
+                loadingCircleStart();
+                startApkInfoReader();
+            }
         }
 
         private void bgwReader_ProgressChanged(object sender, ProgressChangedEventArgs e)

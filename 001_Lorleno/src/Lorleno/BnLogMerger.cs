@@ -145,19 +145,13 @@ namespace Lorleno {
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e) {
-			if (USE_BACKGROUND_WORKER) {
-				// StartMerge stops at its next step once cancellation is requested, and
-				// RunWorkerCompleted closes the form when the worker has stopped.
-				if (this.bgwMerger.IsBusy) {
-					this.bgwMerger.CancelAsync();
-					return;
-				}
-			}
+			// A running merge is stopped by BnLogMerger_FormClosing.
 			this.Close();
 		}
 
 		private void BnLogMerger_FormClosing(object sender, FormClosingEventArgs e) {
-			// The window's close box stops a running merge as Cancel does.
+			// Cancel and the close box stop a running merge: StartMerge stops at its next step,
+			// and RunWorkerCompleted closes the form once the worker has stopped.
 			if (USE_BACKGROUND_WORKER && this.bgwMerger.IsBusy) {
 				this.bgwMerger.CancelAsync();
 				e.Cancel = true;

@@ -67,8 +67,6 @@ namespace Lorleno
         private AdbEventHandler adbEventHandler;
         private string[] sBgwArgList;
         private string sBgwArg = "";
-        private string sBgwResult = "";
-        private string sBgwError = "";
 
         /// <summary>
         /// Fixed local file for the live screen. Predefined captures use timestamped names instead.

@@ -633,7 +633,7 @@ namespace Lorleno
 						// runs only when "]:" is present.
 						rgECMKernel = rgSubArchKernel1.rg.Match(item.msg);
 
-						if (rgECMKernel.Success == true)
+						if (rgECMKernel.Success)
 						{
 							// The outer tag (the word after the time, e.g. "kernel") moves into
 							// pid, and the sub-match's tag and tid replace it.

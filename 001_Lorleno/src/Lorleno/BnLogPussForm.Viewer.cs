@@ -20,7 +20,7 @@ namespace Lorleno
                 // Recording state is kept only in the toolbar: the form counts as recording
                 // whenever the Start button is disabled, so any code that toggles tsbStart.Enabled
                 // also changes IsRecording.
-                return tsbStart.Enabled ? false : true;
+                return !tsbStart.Enabled;
             }
             set
             {
@@ -952,7 +952,7 @@ namespace Lorleno
 
             if (!IsRecording)
             {
-                if (splitCnt == 0 || bPartly == false)
+                if (splitCnt == 0 || !bPartly)
                 {
                     this.pMain.printDebug("[FILTER] filter[" + (splitCnt + 1) + "]: " + filterTime + " msec");
                 }
@@ -1010,10 +1010,7 @@ namespace Lorleno
             {
                 // Bookmarks and memos are keyed by the id as a string, so only marked lines pass
                 // and all other filters are ignored.
-                if (this.mBookmarks.Contains(fur.id.ToString()) || this.mMemos.Contains(fur.id.ToString()))
-                    return true;
-                else
-                    return false;
+                return this.mBookmarks.Contains(fur.id.ToString()) || this.mMemos.Contains(fur.id.ToString());
             }
 
             if (!checkPriF.Checked || !checkPriE.Checked || !checkPriW.Checked || !checkPriI.Checked || !checkPriD.Checked || !checkPriV.Checked)

@@ -495,8 +495,6 @@ namespace Lorleno
 				if(item!=null) { _nCnt++; return item; }
 
 				Match rgm=null;
-				//녀석들 분류
-				int log_type=pPussForm.tscbLogType.SelectedIndex;
 
 				item=new BnLogPussItem();
 				item.orgStr=strLine;

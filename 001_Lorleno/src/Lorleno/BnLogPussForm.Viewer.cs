@@ -60,8 +60,7 @@ namespace Lorleno
                 int idx = getPussItemIndex(lvList.FocusedItem.SubItems[chId.Index].Text);
                 // getPussItemIndex is expected to return a zero-based index for the int indexer,
                 // which returns null when it is past the end.
-                BnLogPussItem pussItem = this[idx];
-                return pussItem;
+                return this[idx];
             }
         }
         public BnLogPussItem this[string sId]
@@ -896,7 +895,6 @@ namespace Lorleno
                 this.pMain.StatusText = "loading...";
             }
 
-            ArrayList crList = new ArrayList();
             int cnt = 0;
             int tempLength = this.Length;
             // The length is read once, so lines added during the pass are left for the next pass.
@@ -922,7 +920,6 @@ namespace Lorleno
 
                 if (bVisible)
                 {
-                    crList.Add(cnt);
                     // mVisibleIndices maps a visible row to its index in mPussArray; the virtual
                     // list reads rows through it.
                     mVisibleIndices.Add(cnt);
@@ -998,9 +995,7 @@ namespace Lorleno
 
         public BnLogPussItem Log_MFL_Parse(string strLine)
         {
-            BnLogPussItem fur = null;
-            fur = this.mLogParser.Log_ParseLine(strLine);
-            return fur;
+            return this.mLogParser.Log_ParseLine(strLine);
         }
 
         private bool CheckFilter(BnLogPussItem fur)

@@ -936,7 +936,7 @@ namespace Lorleno
 
         /// <summary>
         /// A hidden column keeps its last width in Tag and is given width 0. Showing it restores
-        /// that width, but never less than MAX_SPLIT_CNT. Tag must already hold a number before the
+        /// that width, but never less than 20. Tag must already hold a number before the
         /// first show, or int.Parse throws.
         /// </summary>
         private void cbShowHeader_CheckedChanged(object sender, EventArgs e)
@@ -978,7 +978,7 @@ namespace Lorleno
 
             if (visible)
             {
-                header.Width = Math.Max(MAX_SPLIT_CNT, int.Parse((string)header.Tag));
+                header.Width = Math.Max(20, int.Parse((string)header.Tag));
             }
             else
             {

@@ -90,11 +90,8 @@ namespace Lorleno
          {
             // Standard error is read alongside, so a child that fills it first does not block.
             System.Threading.Tasks.Task<String> error = process.StandardError.ReadToEndAsync();
-            String _sResult = process.StandardOutput.ReadToEnd();
-            String _sError = error.Result;
-
-            sResult = _sResult;
-            sError = _sError;
+            sResult = process.StandardOutput.ReadToEnd();
+            sError = error.Result;
          }
          catch (Exception _ex)
          { 

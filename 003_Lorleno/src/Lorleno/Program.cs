@@ -46,7 +46,7 @@ namespace Lorleno
 
       private static void SendException_Mail(Exception error)
       {
-         if (DreamyUtils.INet.IsConnectedToInternet() == false)
+         if (!DreamyUtils.INet.IsConnectedToInternet())
             return;
 
          String receiver = "bugreport.bot@mail.example";
@@ -83,7 +83,7 @@ namespace Lorleno
 
       public static void SayHello_Mail()
       {
-         if (DreamyUtils.INet.IsConnectedToInternet() == false)
+         if (!DreamyUtils.INet.IsConnectedToInternet())
             return;
 
          String receiver = "bugreport.bot@mail.example";

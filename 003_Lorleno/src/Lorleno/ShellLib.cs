@@ -67,7 +67,7 @@ namespace Lorleno
                               "\r\nex. adb.exe  ☞ C:\\android-sdk\\platform-tools\\\r\n" + 
                               "    aapt.exe ☞ C:\\android-sdk\\build-tools\\android-4.4.2\\";
 
-               if (DreamyUtils.Str.IsKoreanSystem() == false)
+               if (!DreamyUtils.Str.IsKoreanSystem())
                   sMsg = "Cannot find " + exeFile + ". Please check whether environment variable PATH has correct path." +
                           "\r\nex. adb.exe  ☞ C:\\android-sdk\\platform-tools\\\r\n" +
                           "    aapt.exe ☞ C:\\android-sdk\\build-tools\\android-4.4.2\\";
@@ -235,7 +235,7 @@ namespace Lorleno
                String s = start.FileName + " 파일을 찾을 수 없습니다. 환경변수 PATH에 경로가 추가되어 있는지 확인해 주세요. " +
                            "\r\n(ex. C:\\Android\\android-sdk-windows\\platform-tools\\)";
 
-               if (DreamyUtils.Str.IsKoreanSystem() == false)
+               if (!DreamyUtils.Str.IsKoreanSystem())
                   s = "Cannot find " + start.FileName + ". Please check whether environment variable PATH has correct path." +
                       "\r\n(ex. C:\\Android\\android-sdk-windows\\platform-tools\\)";
                

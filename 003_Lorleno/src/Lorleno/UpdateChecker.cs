@@ -45,7 +45,7 @@ namespace Lorleno
          String firstContact = DreamyUtils.Reg.SettingValue_GET("FirstContact", System.Boolean.TrueString);
          if (firstContact == System.Boolean.TrueString)
          {
-            if (OnFirstContact() == true)
+            if (OnFirstContact())
                DreamyUtils.Reg.SettingValue_SET("FirstContact", System.Boolean.FalseString);
          }
 

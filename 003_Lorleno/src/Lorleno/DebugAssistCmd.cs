@@ -32,7 +32,7 @@ namespace Lorleno
       public String desc = "";
       public String cmd = "";
 
-      public Object Tag = default(Object);
+      public Object Tag = null;
 
       public DebugAssistCmd() { }
 

@@ -55,10 +55,10 @@ namespace Lorleno
 
          String appURL = "";
          String appVer = "";
-         String newVerNotes = default(String);
-         String extraInfo1 = default(String);
-         String extraInfo2 = default(String);
-         String extraInfo3 = default(String);
+         String newVerNotes = null;
+         String extraInfo1 = null;
+         String extraInfo2 = null;
+         String extraInfo3 = null;
 
          // check update
          if (DreamyUtils.MyUpdate.IsUpdateAvailable2(APP_NAME, VERSION_URL, BuildInfo.buildNo, ref appVer, ref appURL, ref newVerNotes, ref extraInfo1, ref extraInfo2, ref extraInfo3))

@@ -1022,12 +1022,12 @@ namespace Lorleno
             else
             {
                 // A press that is not taken as a swipe is sent as a tap at the release point.
-                sendTabEvent(posX, posY);
+                sendTapEvent(posX, posY);
             }
             bPbScreen_MousePressed = false;
         }
 
-        void sendTabEvent(int posX, int posY)
+        void sendTapEvent(int posX, int posY)
         {
             string cmd = string.Format("shell input tap {0} {1}", posX, posY);
             executeAdbCmd(cmd);

@@ -684,7 +684,7 @@ namespace Lorleno
                     }
                 }
 
-                string recurString = "";
+                string deviceCnt = "";
                 try
                 {
                     if (bSomethingConnected)                        // Device가 하나라도 연결되어 있다.
@@ -702,7 +702,7 @@ namespace Lorleno
                                 else
                                     tscbDevices.SelectedItem = curDevice;
                             }
-                            recurString = string.Format("[{0}]", tscbDevices.Items.Count);
+                            deviceCnt = string.Format("[{0}]", tscbDevices.Items.Count);
                         }
                     }
                     else                                         // Device가 하나도 안붙어 있다.
@@ -717,7 +717,7 @@ namespace Lorleno
                 {
                     printException(e2);
                 }
-                tsbRefresh.Text = recurString;
+                tsbRefresh.Text = deviceCnt;
             }
         }
 

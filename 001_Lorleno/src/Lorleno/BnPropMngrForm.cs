@@ -61,9 +61,9 @@ namespace Lorleno
         public void loadHelpText()
         {
             // Split('\n') leaves any trailing '\r' on each line of the help resource.
-            string[] svlLine = global::Lorleno.Properties.Resources.help_propmngr.ToString().Split('\n');
+            string[] svlLine = global::Lorleno.Properties.Resources.help_propmngr.Split('\n');
             if (!Str.IsKoreanSystem())
-                svlLine = global::Lorleno.Properties.Resources.help_propmngr_en.ToString().Split('\n');
+                svlLine = global::Lorleno.Properties.Resources.help_propmngr_en.Split('\n');
             
             lvPropList_L.Items.Clear();
             foreach(string strLine in svlLine)
@@ -160,10 +160,9 @@ namespace Lorleno
 
             foreach (AdbPropItem item in arrData)
             {
-                string strTemp = strFilter;
                 // The filter is a case-sensitive substring test on either the name or the value.
                 // An empty filter matches every item, because IndexOf("") returns 0.
-                if (item.name.IndexOf(strTemp) != -1 || item.value.IndexOf(strTemp) != -1)
+                if (item.name.IndexOf(strFilter) != -1 || item.value.IndexOf(strFilter) != -1)
                 {
                     ListViewItem lvi = new ListViewItem(new string[] { item.name, item.value });
                     
@@ -192,8 +191,7 @@ namespace Lorleno
             {
                     AdbPropItem newItem = new AdbPropItem(match.Groups["name"].Value, match.Groups["value"].Value);
                     pmd.propList.Add(newItem);
-                    if (fRet == false)
-                        fRet = true;
+                    fRet = true;
             }
             return fRet;
         }
@@ -405,7 +403,7 @@ namespace Lorleno
         private void timerUpdate_Tick(object sender, EventArgs e)
         {
             // Stopping here makes the tick fire once per pause instead of repeating.
-            PropMngrData pmd = timerUpdate.Tag as PropMngrData; ;
+            PropMngrData pmd = timerUpdate.Tag as PropMngrData;
             timerUpdate.Stop();
             UpdateTable(pmd);
         }
@@ -420,10 +418,7 @@ namespace Lorleno
 
         bool isOnLeft(ToolStripButton tsb)
         {
-            if (toolStripLeft.Items.Contains(tsb))
-                return true;
-            else
-                return false;
+            return toolStripLeft.Items.Contains(tsb);
         }
 
         PropMngrData getMyPmd(ToolStripButton tsb)

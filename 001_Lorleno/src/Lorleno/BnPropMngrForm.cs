@@ -61,12 +61,12 @@ namespace Lorleno
         public void loadHelpText()
         {
             // Split('\n') leaves any trailing '\r' on each line of the help resource.
-            string[] svlLine = global::Lorleno.Properties.Resources.help_propmngr.Split('\n');
+            string[] helpLines = global::Lorleno.Properties.Resources.help_propmngr.Split('\n');
             if (!Str.IsKoreanSystem())
-                svlLine = global::Lorleno.Properties.Resources.help_propmngr_en.Split('\n');
+                helpLines = global::Lorleno.Properties.Resources.help_propmngr_en.Split('\n');
             
             lvPropList_L.Items.Clear();
-            foreach(string strLine in svlLine)
+            foreach(string strLine in helpLines)
                 lvPropList_L.Items.Add(strLine);
         }
 

@@ -59,7 +59,7 @@ namespace Lorleno
         {
             String str = Lorleno.Properties.Resources.help_fileexplorer;
             String[] arr_help = str.Split('\n');
-            if (DreamyUtils.Str.IsKoreanSystem() == false) 
+            if (!DreamyUtils.Str.IsKoreanSystem()) 
             {
                 str = Lorleno.Properties.Resources.help_fileexplorer_en;
                 arr_help = str.Split('\n');
@@ -74,7 +74,7 @@ namespace Lorleno
 
         public void loadEnglishControl() 
         {
-            if (DreamyUtils.Str.IsKoreanSystem() == true)
+            if (DreamyUtils.Str.IsKoreanSystem())
                 return;
 
             tsbGoUp.Text = "Up";
@@ -185,7 +185,7 @@ namespace Lorleno
             if (tbPath.Text != curPath) { tbPath.Text = curPath; }
             if (curPath != "/" && (!curPath.EndsWith("/"))) { curPath += "/"; tbPath.Text = curPath; }
 
-            if (GetAdbFiles(curPath, fileList) == false)
+            if (!GetAdbFiles(curPath, fileList))
             {
                 lvFiles.Items.Clear();
                 lvFiles.Items.Add(lastErrMsg);
@@ -196,7 +196,7 @@ namespace Lorleno
             UpdateTreeView(curPath, fileList, true);
             UpdateFileView(fileList);
 
-            if (bListSubDir == true)
+            if (bListSubDir)
             {
                 foreach (_FileInfo fi in fileList)
                 {
@@ -213,9 +213,9 @@ namespace Lorleno
         private void UpdateTreView_SubFolder(String path)
         {
             ArrayList subFileList = new ArrayList();
-            if (checkFastMode.Checked == true) { return; }
+            if (checkFastMode.Checked) { return; }
 
-            if (GetAdbFiles(path, subFileList) == true)
+            if (GetAdbFiles(path, subFileList))
             {
                 UpdateTreeView(path, subFileList, false);
             }            
@@ -272,7 +272,7 @@ namespace Lorleno
 
             foreach (TreeNode tnChild in new ArrayList(tn.Nodes))
             {
-                if (tnChild.Text.Length > 0 && arr_ContainsName(arrList, tnChild.Text) == false)
+                if (tnChild.Text.Length > 0 && !arr_ContainsName(arrList, tnChild.Text))
                 {
                     tn.Nodes.Remove(tnChild);
                 }
@@ -319,7 +319,7 @@ namespace Lorleno
             {
                 if (fi.type != "Directory" && fi.type != "Symbol link")
                 {
-                    ListViewItem lvi = new ListViewItem(new String[] { fi.filename, fi.size.ToString(), fi.type, fi.datetime, fi.permission, fi.uid, fi.gid });
+                    ListViewItem lvi = new ListViewItem(new String[] { fi.filename, fi.size, fi.type, fi.datetime, fi.permission, fi.uid, fi.gid });
                     if (fi.type == "Directory") { lvi.ImageIndex = 1; }
                     else if (fi.type == "Symbol link") { lvi.ImageIndex = 2; }
                     else if (fi.type == "c_device") { lvi.ImageIndex = 3; }
@@ -372,10 +372,10 @@ namespace Lorleno
                 try
                 {
                     m = rg.Match(str);
-                    if (m.Success == false) { m = rg2.Match(str); }
-                    if (m.Success == false) { m = rg3.Match(str); }
-                    if (m.Success == false) { m = rg_else.Match(str); }
-                    if (m.Success == true)
+                    if (!m.Success) { m = rg2.Match(str); }
+                    if (!m.Success) { m = rg3.Match(str); }
+                    if (!m.Success) { m = rg_else.Match(str); }
+                    if (m.Success)
                     {
                         fi = new _FileInfo();
                         String retStr = m.Groups["filename"].Value;
@@ -480,7 +480,7 @@ namespace Lorleno
         {
             SimpleInputForm siform = new SimpleInputForm();
             siform.ShowDialog();
-            if (siform.bIsOK == true)
+            if (siform.bIsOK)
             {
                 if (siform.tbName.Text.Length > 0)
                 {
@@ -548,7 +548,7 @@ namespace Lorleno
             form.SingleLineMode = true;
             form.ShowDialog();
 
-            if (form.bIsOK == true)
+            if (form.bIsOK)
             {
                 String newName = form.tbName.Text;
                 if (newName == "")
@@ -662,7 +662,7 @@ namespace Lorleno
             siform.btnBrowse.Visible = true;
             siform.ShowDialog();
 
-            if (siform.bIsOK == true)
+            if (siform.bIsOK)
             {
                 String classify = "";
                 foreach (ListViewItem lvi in lvFiles.SelectedItems)
@@ -739,7 +739,7 @@ namespace Lorleno
             System.Console.WriteLine("Target Form Drag Drop");
             try
             {
-                if (e.Data.GetDataPresent(DataFormats.FileDrop, false) == true)
+                if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
                 {
                     String[] fileNames = (String[])e.Data.GetData(DataFormats.FileDrop);
 

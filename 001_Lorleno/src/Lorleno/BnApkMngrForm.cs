@@ -534,8 +534,7 @@ namespace Lorleno
                 }
 
                 strSize = DreamyUtils.Str.ToFileSize(info.Length);
-                DateTime dt = info.LastWriteTime;
-                modifyDate = dt.ToString();
+                modifyDate = info.LastWriteTime.ToString();
             }
 
             System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(
@@ -646,7 +645,7 @@ namespace Lorleno
             string[] lines = File.ReadAllLines(mDataFilename);
             for (int k = 0; k < 2; k++)
             {
-                bool isFavoriteTarget = (k == 0) ? true : false;
+                bool isFavoriteTarget = k == 0;
 
                 foreach (string line in lines)
                 {
@@ -730,7 +729,7 @@ namespace Lorleno
             mWorkingApkCurIdx = 0;
             
             mWorkingApkList.Clear();
-            mWorkingApkList.Add((lvApkList.FocusedItem.SubItems[chPath.Index].Text));
+            mWorkingApkList.Add(lvApkList.FocusedItem.SubItems[chPath.Index].Text);
             DoInstallApk((string)mWorkingApkList[mWorkingApkCurIdx]);
             mWorkingApkCurIdx++;
         }

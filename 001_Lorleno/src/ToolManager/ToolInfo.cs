@@ -105,10 +105,10 @@ namespace ToolManager
             {
             }
 
-            public string Title { get { return Text("Title"); } set { this["Title"] = (object)value ?? ""; } }
-            public string Command { get { return Text("Command"); } set { this["Command"] = (object)value ?? ""; } }
-            public string Arguments { get { return Text("Arguments"); } set { this["Arguments"] = (object)value ?? ""; } }
-            public string InitialDir { get { return Text("InitialDir"); } set { this["InitialDir"] = (object)value ?? ""; } }
+            public string Title { get { return Text("Title"); } set { this["Title"] = value ?? ""; } }
+            public string Command { get { return Text("Command"); } set { this["Command"] = value ?? ""; } }
+            public string Arguments { get { return Text("Arguments"); } set { this["Arguments"] = value ?? ""; } }
+            public string InitialDir { get { return Text("InitialDir"); } set { this["InitialDir"] = value ?? ""; } }
             public bool Prompt { get { return (bool)this["Prompt"]; } set { this["Prompt"] = value; } }
             public int ImageIndex { get { return (int)this["ImageIndex"]; } set { this["ImageIndex"] = value; } }
             public int ShortcutKey { get { return (int)this["ShortcutKey"]; } set { this["ShortcutKey"] = value; } }
@@ -127,7 +127,7 @@ namespace ToolManager
             {
             }
 
-            public string Title { get { return IsNull("Title") ? "" : (string)this["Title"]; } set { this["Title"] = (object)value ?? ""; } }
+            public string Title { get { return IsNull("Title") ? "" : (string)this["Title"]; } set { this["Title"] = value ?? ""; } }
             public int ImageIndex { get { return (int)this["ImageIndex"]; } set { this["ImageIndex"] = value; } }
             public int ShortcutKey { get { return (int)this["ShortcutKey"]; } set { this["ShortcutKey"] = value; } }
             public bool ShowOnToolbar { get { return (bool)this["ShowOnToolbar"]; } set { this["ShowOnToolbar"] = value; } }

@@ -477,7 +477,7 @@ namespace ToolManager
             get
             {
                 // Valid only after MoveNext returns true; at 0 it reads index -1 and throws.
-                return (Tool)toolList[nCurrent - 1];
+                return toolList[nCurrent - 1];
             }
         }
 

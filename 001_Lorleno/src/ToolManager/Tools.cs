@@ -406,10 +406,10 @@ namespace ToolManager
 
         protected void Tool_Click(object sender, EventArgs e)
         {
-            ToolStripItem toolBarButton = sender as ToolStripItem;
-            if (toolBarButton != null)
+            ToolStripItem item = sender as ToolStripItem;
+            if (item != null)
             {
-                Tool tool = toolBarButton.Tag as Tool;
+                Tool tool = item.Tag as Tool;
                 if (tool != null)
                 {
                     tool.Execute();
@@ -570,10 +570,10 @@ namespace ToolManager
             {
                 // A cancelled prompt aborts launching. An accepted prompt replaces the stored
                 // arguments for this run only.
-                ToolPromptDlg dlgToolMacro = new ToolPromptDlg(this);
-                if (dlgToolMacro.ShowDialog() == DialogResult.OK)
+                ToolPromptDlg dlgToolPrompt = new ToolPromptDlg(this);
+                if (dlgToolPrompt.ShowDialog() == DialogResult.OK)
                 {
-                    args = dlgToolMacro.Arguments;
+                    args = dlgToolPrompt.Arguments;
                 }
                 else
                 {

@@ -1493,11 +1493,11 @@ namespace Lorleno
                 string version;
 
                 string update_info_url = "http://updates.example/dtf/update/app_update_info.php?mn=YOUR_APP_ID";
-                string a,c,d,f;
+                string notesKor, notesEng, date, extra;
                 if(MyUpdate.GetUpdateInfo2(
                     "ADB",
                     update_info_url, out version, out adb_file_url, 
-                    out a, out c, out d, out f))
+                    out notesKor, out notesEng, out date, out extra))
                 {
                     if (adb_file_url == null || adb_file_url.Length == 0)
                     {
@@ -1933,20 +1933,20 @@ namespace Lorleno
             string infoUrl = "http://updates.example/dtf/update/app_update_info.php?mn=YOUR_APP_ID";
             String title = "";
             String msg;
-            string a = null, c = null, d = null, f = null;
+            string notesKor = null, notesEng = null, date = null, extra = null;
             if (MyUpdate.IsUpdateAvailable2(Application.ProductName, infoUrl, 
                 BuildInfo.buildNo, ref newVersion, ref url, 
-                ref a, ref c, ref d, ref f))
+                ref notesKor, ref notesEng, ref date, ref extra))
             {
                 // update available
                 title = "업데이트 가능";
                 msg = "새로운 버전이 나왔습니다. 다운 받을까요?\n\n - 현재버전: {0}\n - 신규버전: {1}\n\n[수정사항]\n{2}";
-                msg = String.Format(msg, BuildInfo.getVersion2(), newVersion, a);
+                msg = String.Format(msg, BuildInfo.getVersion2(), newVersion, notesKor);
                 if (!DreamyUtils.Str.IsKoreanSystem())
                 {
                     title = "New version available";
                     msg = "There is a new version of this application available, click YES to update.\n\n - Current: {0}\n - Latest: {1}\n\n[New Features]\n{2}";
-                    msg = String.Format(msg, BuildInfo.getVersion2(), newVersion, c);
+                    msg = String.Format(msg, BuildInfo.getVersion2(), newVersion, notesEng);
                 }
                 if (DialogResult.Yes == MessageBox.Show(msg, title, MessageBoxButtons.YesNo))
                 {
@@ -2787,19 +2787,19 @@ namespace Lorleno
             string infoUrl = "http://updates.example/dtf/update/app_update_info.php?mn=YOUR_APP_ID";
             String title = "";
             String msg;
-            string a = null, c = null, d = null, f = null;
+            string notesKor = null, notesEng = null, date = null, extra = null;
             if (MyUpdate.IsUpdateAvailable2(Application.ProductName, infoUrl,
                 BuildInfo.buildNo, ref newVersion, ref url, 
-                ref a, ref c, ref d, ref f))
+                ref notesKor, ref notesEng, ref date, ref extra))
             {
                 title = "업데이트 가능";
                 msg = "새로운 버전이 나왔습니다. 다운 받을까요?\n\n - 현재버전: {0}\n - 신규버전: {1}\n\n[수정사항]\n{2}";
-                msg = String.Format(msg, BuildInfo.getVersion2(), newVersion, a);
+                msg = String.Format(msg, BuildInfo.getVersion2(), newVersion, notesKor);
                 if (!DreamyUtils.Str.IsKoreanSystem())
                 {
                     title = "New version available";
                     msg = "There is a new version of this application available, click YES to update.\n\n - Current: {0}\n - Latest: {1}\n\n[New Features]\n{2}";
-                    msg = String.Format(msg, BuildInfo.getVersion2(), newVersion, c);
+                    msg = String.Format(msg, BuildInfo.getVersion2(), newVersion, notesEng);
                 }
                 if (DialogResult.Yes == MessageBox.Show(msg, title, MessageBoxButtons.YesNo))
                 {

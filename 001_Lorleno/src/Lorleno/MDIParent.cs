@@ -2521,20 +2521,20 @@ namespace Lorleno
 
         private void menuDOFakeLang_None_Click(object sender, EventArgs e)
         {
-            this.menuDOFakeLanguage_Kor_Click(0);
+            this.setFakeLanguage(0);
         }
 
         private void menuDOFakeLanguage_Eng_Click(object sender, EventArgs e)
         {
-            this.menuDOFakeLanguage_Kor_Click(1);
+            this.setFakeLanguage(1);
         }
 
         private void menuDOFakeLanguage_Kor_Click(object sender, EventArgs e)
         {
-            this.menuDOFakeLanguage_Kor_Click(2);
+            this.setFakeLanguage(2);
         }
 
-        void menuDOFakeLanguage_Kor_Click(int nLang)
+        void setFakeLanguage(int nLang)
         {
             if (DialogResult.Yes == MessageBox.Show("Program will be restarted.", "Fake language", MessageBoxButtons.YesNo))
             {

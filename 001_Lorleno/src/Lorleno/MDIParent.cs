@@ -1643,8 +1643,6 @@ namespace Lorleno
                 }
             }
 
-            Type childType = ActiveMdiChild.GetType();
-
             if (ActiveMdiChild.Tag == null)
             {
                 TabPage tp = new TabPage(ActiveMdiChild.Text + "  ×");
@@ -2223,7 +2221,6 @@ namespace Lorleno
             }
             if (this.ActiveMdiChild != null)
             {
-                Type childType = ActiveMdiChild.GetType();
                 if (ActiveMdiChild is ILorlenoChild)
                 {
                     (ActiveMdiChild as ILorlenoChild).setCurrentDevice(deviceName);

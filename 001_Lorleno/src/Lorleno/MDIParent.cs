@@ -1509,7 +1509,7 @@ namespace Lorleno
                     if (INet.DownloadFile(adb_file_url, downloadFile))
                     {
                         printText("Download Complete.");
-                        if (false == Utils.Unzip(downloadFile, "."))
+                        if (!Utils.Unzip(downloadFile, "."))
                         {
                             printText("Unzip failed!");
                         }

@@ -119,7 +119,7 @@ namespace Lorleno
         {
             String msg = msgKor;
             // Korean is the default; any other system language gets the English text.
-            if (Str.IsKoreanSystem() == false)
+            if (!Str.IsKoreanSystem())
                 msg = msgEng;
 
             MessageBox.Show(msg, title, MessageBoxButtons.OK, MessageBoxIcon.Information);

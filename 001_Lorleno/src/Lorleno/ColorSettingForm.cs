@@ -588,8 +588,7 @@ namespace Lorleno
 			if (curItem == null)
 				return;
 
-			ListViewItem item = curItem;
-			string strType = (string)item.Tag;
+			string strType = (string)curItem.Tag;
 			//------------------------------------------------------
 			// 선택된 스타일에 따라 다이얼로그의 모양을 미리 갱신한다.
 			//------------------------------------------------------

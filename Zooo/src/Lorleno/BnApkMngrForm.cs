@@ -38,7 +38,6 @@ namespace Lorleno
 
             public override string ToString()
             {
-                string strRet = "";
                 string strInfo = "[Package]\r\n" +
                                  "- name : {0}\r\n" +
                                  "- Version Code : {1}\r\n" +
@@ -53,7 +52,7 @@ namespace Lorleno
                                  "\r\n------------------------------------\r\n" +
                                  "[Detail Info]\r\n{9}\r\n";
 
-                strRet = string.Format(strInfo,
+                return string.Format(strInfo,
                              package.name,
                              package.versionCode,
                              package.versionName,
@@ -64,8 +63,6 @@ namespace Lorleno
                              launchableActivity.label,
                              launchableActivity.icon,
                              aapt_result);
-
-                return strRet;
             }
 
             public static bool Parse(string aapt_result, out ApkInfo apkInfo)

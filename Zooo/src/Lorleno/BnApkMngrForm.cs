@@ -210,7 +210,7 @@ namespace Lorleno
 
         private BackgroundWorker bgwAdb;
 
-        private string sType = "";
+        private string sExe = "";
         private string sBgwArg = "";
         private string sBgwResult = "";
         private string sBgwError = "";
@@ -1192,7 +1192,7 @@ namespace Lorleno
         #endregion
 
         #region Background Worker
-        public void startAdbWorker(string cmdType, string sArg, AdbEventHandler handler, int waitTimeMsec)
+        public void startAdbWorker(string exe, string sArg, AdbEventHandler handler, int waitTimeMsec)
         {
             if (bgwAdb == null)
             {
@@ -1205,7 +1205,7 @@ namespace Lorleno
 
             adbEventHandler = handler;
 
-            sType = cmdType;
+            sExe = exe;
             sBgwArg = sArg;
             if (waitTimeMsec > 0)
             {

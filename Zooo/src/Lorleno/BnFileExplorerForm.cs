@@ -510,10 +510,10 @@ namespace Lorleno
                 foreach (ListViewItem lvi in lvFiles.SelectedItems)
                 {
                     if (lvi.SubItems.Count < 3) { continue; }
-                    String classify = "rm";
+                    String rmCommand = "rm";
                     if (lvi.SubItems[2].Text == "Directory" || lvi.SubItems[2].Text == "Symbol link")
                     {
-                        classify = "rm -rf";
+                        rmCommand = "rm -rf";
                     }
 
                     String wpath = curPath + lvi.Text;
@@ -521,7 +521,7 @@ namespace Lorleno
                     String result = "";
                     String err = "";
 
-                    String command = "shell " + classify + " " + QuoteShellArg(wpath);
+                    String command = "shell " + rmCommand + " " + QuoteShellArg(wpath);
                     ExecueteADB(command, out result, out err);
                     if(result.Length > 0) { printText(result); }
                     if(err.Length > 0) { printText(err); }

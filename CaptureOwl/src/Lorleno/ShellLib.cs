@@ -48,7 +48,7 @@ namespace Lorleno
          start.FileName = exeFile;
          start.Arguments = sArg;
 
-         // Enable raising events because Process does not raise events by default
+         // Nothing here listens for the Exited event, so event raising stays off
          process.EnableRaisingEvents = false;
          // Set the Process object created to use the information
          // contained in the ProcessStartInfo instance
@@ -126,7 +126,7 @@ namespace Lorleno
          start.FileName = "cmd.exe";
          start.Arguments = "/c " + ADB_EXE + " " + sArg;
 
-         // Enable raising events because Process does not raise events by default
+         // Nothing here listens for the Exited event, so event raising stays off
          mProcess.EnableRaisingEvents = false;
          // Set the Process object created to use the information
          // contained in the ProcessStartInfo instance

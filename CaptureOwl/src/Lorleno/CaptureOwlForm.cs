@@ -840,7 +840,7 @@ namespace Lorleno
             executeAdbCmd("shell wm size", getDevicePhysicalSize_Complete);
         }
 
-        // ADB Devices
+        // ADB wm size
         void getDevicePhysicalSize_Complete(string sArg, string result, string err)
         {
             if (result == "Batch_Complete")

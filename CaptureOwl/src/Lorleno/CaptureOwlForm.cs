@@ -537,10 +537,8 @@ namespace Lorleno
             {
                 try
                 {
-                    {
-                        if (result.Length > 0)
-                            printResult(result.Replace("\r\n", "\n"));
-                    }
+                    if (result.Length > 0)
+                        printResult(result.Replace("\r\n", "\n"));
                 }
                 catch (Exception e)
                 {

@@ -1031,7 +1031,7 @@ namespace Lorleno
             executeAdbCmd(cmd);
         }
 
-        void sendKeyEvent(string text)
+        void sendTextInput(string text)
         {
             string cmd = string.Format("shell input text {0}", text);
             executeAdbCmd(cmd);

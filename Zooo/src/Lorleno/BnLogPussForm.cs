@@ -25,11 +25,10 @@ namespace Lorleno {
 		#region CONSTANTS
 
 		/// <summary>
-		/// Command ids placed near the top of the 32-bit range so they stay clear of ids given to
-		/// ordinary menu items.
+		/// Special values of lastCurId, far above any real line id, so they never name a line.
 		/// </summary>
-		private const int ID_LAST_ITEM		= 0x0ffefefe;	// system - last item in file menu
-		private const int ID_FILEOPEN_ITEM	= 0x0ffefefd;	// system - file popup [ >open< save cut ...]
+		private const int ID_LAST_ITEM		= 0x0ffefefe;	// follow the last line
+		private const int ID_FILEOPEN_ITEM	= 0x0ffefefd;	// a file was just opened
 
 		/// <summary>
 		/// Zero here means the query regex string has no length cap.

@@ -694,15 +694,14 @@ namespace Lorleno
                 lvList.BeginUpdate();
 
             // The count is taken before reading because Log_ReadFromFile moves lastReadLine. A
-            // value of 0 means nothing had been read, so a full refilter is needed even while
+            // value of 0 means nothing had been read, so the marks are loaded even while
             // recording.
             int backupLastReadLine = lastReadLine;
 
             if (this.Log_ReadFromFile(this.mLogFile))
             {
-                // When not recording, or on the first read, bookmarks are reloaded and everything
-                // is filtered again; while recording only the new lines from the old count are
-                // handled.
+                // When not recording, or on the first read, bookmarks are reloaded; while
+                // recording they are kept. Either way every line is filtered again.
                 if (!IsRecording || backupLastReadLine == 0)
                 {
                     this.LoadBookmarkNMemo();
@@ -723,9 +722,8 @@ namespace Lorleno
         public int Log_InferenceLogTypeByName(string name)
         {
             int type = -1;
-            // Order matters: "mainsys.log" must be tested before "main.log" would also catch names
-            // like "x_main.log". The "_mainsys.log" test below can never match, since
-            // "mainsys.log" already did. -1 means unknown, and the selected type is then kept.
+            // The "_mainsys.log" test below can never match, since "mainsys.log" already did.
+            // -1 means unknown, and the selected type is then kept.
             if (name.EndsWith("mainsys.log"))
                 type = 0;
             else if (name.StartsWith("main.") || name.EndsWith("main.log"))

@@ -139,7 +139,7 @@ namespace Lorleno {
 				this.bgwMerger.RunWorkerAsync();
 			}
 			else {
-				this.bIsOK = StartMerge();  /// sync
+				this.bIsOK = StartMerge();  // sync
 				this.Close();
 			}
 		}
@@ -267,7 +267,7 @@ namespace Lorleno {
 			cnt1 = mPussArray1.Count;
 			cnt2 = mPussArray2.Count;
 			idx1 = idx2 = 0;
-			int bef = 0;		// previously selected (0:none, 1:arr1, 2:arr2)
+			int bef = 0;		// side not taken last round (0:none, 1:arr1, 2:arr2)
 			// Upper bound on rounds as a guard against looping forever; for example 1000 + 500
 			// entries give 1800 rounds, more than one round per entry.
 			int tot = (int)((cnt1 + cnt2) * 1.2);
@@ -275,9 +275,9 @@ namespace Lorleno {
 			
 			while (pos < tot) 
 			{
-				// Only the side that was not taken last round is re-scanned, so the side that just
-				// advanced fetches its next timestamp while the other keeps its pending one; bef
-				// starts at 0 so both are scanned on the first pass.
+				// The side named by bef is not re-scanned, so the side that just advanced fetches
+				// its next timestamp while the other keeps its pending one; bef starts at 0 so both
+				// are scanned on the first pass.
 				if (bef != 1) idx1 = this.getNextDateTime(mPussArray1, idx1, out dt1);
 				if (bef != 2) idx2 = this.getNextDateTime(mPussArray2, idx2, out dt2);
 				if ((idx1 == -1) && (idx2 == -1)) { // 모두 끝

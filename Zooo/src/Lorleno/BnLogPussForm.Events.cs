@@ -443,7 +443,7 @@ namespace Lorleno
             int p1 = -1;
             int p2 = -1;
             string s1;
-            String s2;
+            string s2;
 
             p1 = _StringIndexOf(txt, pattern1, comparisonType1, out s1);
             p2 = _StringIndexOf(txt, pattern2, comparisonType2, out s2);
@@ -897,8 +897,8 @@ namespace Lorleno
             StringBuilder buffer = new StringBuilder();
             foreach (int ind in lvList.SelectedIndices)
             {
-                int ind2 = getPussItemIndex(lvList.Items[ind].SubItems[chId.Index].Text);
-                BnLogPussItem puss = this[ind2];
+                int idx = getPussItemIndex(lvList.Items[ind].SubItems[chId.Index].Text);
+                BnLogPussItem puss = this[idx];
 
                 buffer.Append(puss.orgStr);
                 buffer.Append("\r\n");
@@ -982,7 +982,7 @@ namespace Lorleno
             }
             else
             {
-                header.Tag = (header.Width).ToString();
+                header.Tag = header.Width.ToString();
                 header.Width = 0;
             }
         }
@@ -1168,10 +1168,9 @@ namespace Lorleno
         private void restoreLastIndex()
         {
 
-            int target = lastCurId;
-            if (target == 0) return;
+            if (lastCurId == 0) return;
    
-            gotoIdNearBy(target);
+            gotoIdNearBy(lastCurId);
         }
 
         /// <summary>
@@ -1182,7 +1181,6 @@ namespace Lorleno
         private void gotoIdNearBy(DateTime target)
         {
             DateTime dt;
-            dt = new DateTime();
 
             for ( int i = 0; i < Length; i++)
             {

@@ -329,7 +329,7 @@ namespace Lorleno {
 		}
 
 		private int getNextDateTime (ArrayList arr, int nIndex, out DateTime parsedDt) {
-			DateTime dt_date = new DateTime(), dt_time = new DateTime();
+			DateTime dt_date, dt_time;
 			parsedDt = new DateTime();
 
 			// Returns -1 when the array is exhausted, and the merge loop treats that as the end of

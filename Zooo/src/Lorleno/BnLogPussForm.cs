@@ -219,8 +219,8 @@ namespace Lorleno {
 		private ArrayList		mruList;
 
 		/// <summary>
-		/// Progress state for filtering done in several passes; filterSplitIdx and splitCnt are
-		/// counted in FILTER_SPLIT units and bounded by MAX_SPLIT_CNT.
+		/// Progress state for filtering done in several passes; filterSplitIdx is the line the next
+		/// pass starts at, and splitCnt counts passes of FILTER_SPLIT lines, bounded by MAX_SPLIT_CNT.
 		/// </summary>
 		private int				filterCnt, filterSplitIdx, splitCnt, filterTime;
 

@@ -36,8 +36,8 @@ namespace Lorleno {
 		private const int FILTER_LEN = 0;	// limit query regex string
 
 		/// <summary>
-		/// Upper bound on remembered recent files; the list in mruList is expected to stay at or
-		/// below this count.
+		/// Upper bound on recent files saved and shown in the menu; mruList itself is not cut to
+		/// this count.
 		/// </summary>
 		private const int MRU_MAX_NUM = 15;
 

@@ -2353,11 +2353,7 @@ namespace Lorleno
 
         private bool checkChildType(Type childType)
         {
-            if (ActiveMdiChild != null && ActiveMdiChild.GetType() == childType)
-            {
-                return true;
-            }
-            return false;
+            return ActiveMdiChild != null && ActiveMdiChild.GetType() == childType;
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2880,11 +2876,7 @@ namespace Lorleno
 
         public Boolean FullScreenMode
         {
-            get {
-                if (FormBorderStyle == FormBorderStyle.SizableToolWindow)
-                    return true;
-                return false;
-            }
+            get { return FormBorderStyle == FormBorderStyle.SizableToolWindow; }
         }
 
         public String externalIP

@@ -2074,8 +2074,7 @@ namespace Lorleno
 
         public String GetTempDir()
         {
-            String tempPath = Path.Combine(Application.StartupPath, "tmp");
-            return tempPath;
+            return Path.Combine(Application.StartupPath, "tmp");
         }
 
         public void printDebug(String str)

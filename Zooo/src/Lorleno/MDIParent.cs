@@ -2029,9 +2029,9 @@ namespace Lorleno
                 this.mTools.BuildToolMenu(this.toolsMenu, 0);
                 this.mTools.BuildToolBar(this.toolStripExternalTools, 2, false, ToolStripItemDisplayStyle.Image);
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                printException(e2);
+                printException(ex);
             }
 
         }

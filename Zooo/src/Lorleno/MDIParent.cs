@@ -1523,13 +1523,13 @@ namespace Lorleno
                     {
                         printText("Download failed!");
 
-                        String title = "adb.exe가 경로상에 없습니다. adb.exe를 PATH 경로에 위치시켜 주세요.\r\n(adb-win-+++.zip 파일)";
+                        String msg = "adb.exe가 경로상에 없습니다. adb.exe를 PATH 경로에 위치시켜 주세요.\r\n(adb-win-+++.zip 파일)";
                         if (!DreamyUtils.Str.IsKoreanSystem())
                         {
-                            title = "Cannot find adb.exe in PATH. Please check adb.exe is available.\r\n(Download and unzip 'adb-win-+++.zip' file.)";
+                            msg = "Cannot find adb.exe in PATH. Please check adb.exe is available.\r\n(Download and unzip 'adb-win-+++.zip' file.)";
                         }
 
-                        if (DialogResult.Yes == MessageBox.Show(title, "Warning", MessageBoxButtons.YesNo))
+                        if (DialogResult.Yes == MessageBox.Show(msg, "Warning", MessageBoxButtons.YesNo))
                         {
                             Process launch = new Process();
                             launch.StartInfo.FileName = "iexplore.exe";

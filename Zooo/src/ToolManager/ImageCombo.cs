@@ -41,12 +41,12 @@ namespace ToolManager
 			{
 				// Selects the first item whose image index equals value; any non-matching item
 				// resets the selection to -1 until a match is found.
-				for (int item = 0; item < base.Items.Count; item++)
+				for (int index = 0; index < base.Items.Count; index++)
 				{
-					ImageComboItem CItem = (ImageComboItem)base.Items[item];
-					if (CItem.ImageIndex == value)
+					ImageComboItem comboItem = (ImageComboItem)base.Items[index];
+					if (comboItem.ImageIndex == value)
 					{
-						base.SelectedIndex = item;
+						base.SelectedIndex = index;
 						return;
 					}
 					base.SelectedIndex = -1;

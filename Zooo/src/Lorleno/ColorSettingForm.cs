@@ -707,8 +707,8 @@ namespace Lorleno
 			if (curItem == null)
 				return;
 
-			// Severity and Filter rows have no matching branch here or in the background handlers.
-			// Their background buttons are disabled in ctrlEnable, so such clicks do not arrive.
+			// Bookmark and Memo rows have no branch here, nor Severity and Filter rows in the
+			// background handlers. Those buttons are disabled in ctrlEnable, so such clicks do not arrive.
 			string strType = (string)curItem.Tag;
 			if (strType == "DEFAULT_TEXT") {
 				colorNormal = btnFg.BackColor = GetThemeColorDefault("SetPuss_ColorNormal");

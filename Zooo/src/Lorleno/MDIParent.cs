@@ -1363,8 +1363,7 @@ namespace Lorleno
         {
             mShellLib = ShellLib.GetInstance();
             tscbDevices.SelectedIndex = 0;
-            String verStr = BuildInfo.getVersion();
-            tbOutput.Text = "Zooo ADB Helper Ready. [ v" + verStr + " ]";
+            tbOutput.Text = "Zooo ADB Helper Ready. [ v" + BuildInfo.getVersion() + " ]";
             this.Text += " R." + BuildInfo.buildNo;
 
             if (mLicense.IsShareware())
@@ -2541,8 +2540,7 @@ namespace Lorleno
             iForm.Text = "Input ADB.exe Name";
             iForm.label1.Text = "Input your own adb.exe filename.";
             iForm.btnBrowse.Visible = false;
-            string curAdb = Reg.SettingValue_GET("SetPuss_AdbExeCmd", "adb.exe");
-            iForm.tbName.Text = curAdb;
+            iForm.tbName.Text = Reg.SettingValue_GET("SetPuss_AdbExeCmd", "adb.exe");
             iForm.ShowDialog();
             if (iForm.bIsOK && iForm.TextMsg.Length > 0)
             {

@@ -795,8 +795,7 @@ namespace Lorleno
 			// saved.
 			dlg.ShowEffects = false;
 			dlg.ShowHelp = false;
-			DialogResult dlgResult = dlg.ShowDialog();
-			if (dlgResult == DialogResult.OK) {
+			if (dlg.ShowDialog() == DialogResult.OK) {
 				fontLog = dlg.Font;
 				fontLogBold = new Font(fontLog.FontFamily.Name, fontLog.Size, FontStyle.Bold);
 				updatePreview();

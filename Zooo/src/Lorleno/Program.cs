@@ -30,9 +30,9 @@ namespace Lorleno
             MDIParent frmMain = new MDIParent();
 
             #region OPTION ARGUMENT
-            // Switches only change the mode for file paths that follow them. "-f" or no switch
-            // gives "LogPuss"; any other switch gives an empty type. Only the last switch seen is
-            // kept, so "-f a.log -x b.log" opens both files with an empty type.
+            // "-f" or no switch gives "LogPuss"; any other switch gives an empty type. Only the
+            // last switch seen is kept, and it applies to every file path wherever it stands, so
+            // "-f a.log -x b.log" opens both files with an empty type.
             if (args.Length > 0)
             {
                 List<string> openFiles = new List<string>();

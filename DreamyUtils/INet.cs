@@ -41,6 +41,15 @@ namespace DreamyUtils
         }
 
         /// <summary>
+        /// A form body from a format with {0}, {1}... and the values, each URL-encoded so that an
+        /// "&amp;", "=" or "+" in it stays in its field.
+        /// </summary>
+        public static string FormBody(string format, params string[] values)
+        {
+            return string.Format(format, Array.ConvertAll(values, value => (object)Uri.EscapeDataString(value)));
+        }
+
+        /// <summary>
         /// Posts the form string and returns the reply, or "" when the request fails.
         /// </summary>
         public static string SendRequestPost(string url, string post)

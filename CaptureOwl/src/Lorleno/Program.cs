@@ -64,10 +64,10 @@ namespace Lorleno
          SendMail(receiver, "[BUG_REPORT] " + title, content);
 
          // http post
-         String post_param = String.Format("mn=YOUR_APP_ID&app_name={0}&version={1}&ip_addr={2}&content={3}&title={4}&username={5}&domain={6}",
-                                             Uri.EscapeDataString(Application.ProductName), Uri.EscapeDataString(sVer),
-                                             Uri.EscapeDataString(DreamyUtils.INet.Client_IP),
-                                             Uri.EscapeDataString(content), Uri.EscapeDataString(title), Uri.EscapeDataString(Environment.UserName), Uri.EscapeDataString(Environment.UserDomainName));
+         String post_param = DreamyUtils.INet.FormBody("mn=YOUR_APP_ID&app_name={0}&version={1}&ip_addr={2}&content={3}&title={4}&username={5}&domain={6}",
+                                             Application.ProductName, sVer,
+                                             DreamyUtils.INet.Client_IP,
+                                             content, title, Environment.UserName, Environment.UserDomainName);
 
          DreamyUtils.INet.SendRequestPost("http://www.updates.example/dtf/bugreport/write.php", post_param);
       }
@@ -97,11 +97,11 @@ namespace Lorleno
          content = sUser + "\n\n\nStarted to use this product.";
          SendMail(receiver, title, content);
 
-         String post_param = String.Format("mn=YOUR_APP_ID&app_name={0}&version={1}&ip_addr={2}&platform={3}&os={4}&content={5}&title={6}&username={7}&domain={8}",
-                                             Uri.EscapeDataString(Application.ProductName), Uri.EscapeDataString(sVer),
-                                             Uri.EscapeDataString(DreamyUtils.INet.Client_IP),
-                                             Uri.EscapeDataString(Environment.OSVersion.Platform.ToString()), Uri.EscapeDataString(Environment.OSVersion.VersionString),
-                                             Uri.EscapeDataString(content), Uri.EscapeDataString(title), Uri.EscapeDataString(Environment.UserName), Uri.EscapeDataString(Environment.UserDomainName));
+         String post_param = DreamyUtils.INet.FormBody("mn=YOUR_APP_ID&app_name={0}&version={1}&ip_addr={2}&platform={3}&os={4}&content={5}&title={6}&username={7}&domain={8}",
+                                             Application.ProductName, sVer,
+                                             DreamyUtils.INet.Client_IP,
+                                             Environment.OSVersion.Platform.ToString(), Environment.OSVersion.VersionString,
+                                             content, title, Environment.UserName, Environment.UserDomainName);
 
          DreamyUtils.INet.SendRequestPost("http://www.updates.example/dtf/sayhello/write.php", post_param);
       }
@@ -124,11 +124,11 @@ namespace Lorleno
          title = "[SAY_HELLO] " + Application.ProductName + " version " + sVer;
          content = sUser + "\n\n\nStarted to use this product.";
 
-         String post_param = String.Format("mn=YOUR_APP_ID&app_name={0}&version={1}&ip_addr={2}&platform={3}&os={4}&content={5}&title={6}&username={7}&domain={8}",
-                                             Uri.EscapeDataString(Application.ProductName), Uri.EscapeDataString(sVer),
-                                             Uri.EscapeDataString(DreamyUtils.INet.Client_IP),
-                                             Uri.EscapeDataString(Environment.OSVersion.Platform.ToString()), Uri.EscapeDataString(Environment.OSVersion.VersionString),
-                                             Uri.EscapeDataString(content), Uri.EscapeDataString(title), Uri.EscapeDataString(Environment.UserName), Uri.EscapeDataString(Environment.UserDomainName));
+         String post_param = DreamyUtils.INet.FormBody("mn=YOUR_APP_ID&app_name={0}&version={1}&ip_addr={2}&platform={3}&os={4}&content={5}&title={6}&username={7}&domain={8}",
+                                             Application.ProductName, sVer,
+                                             DreamyUtils.INet.Client_IP,
+                                             Environment.OSVersion.Platform.ToString(), Environment.OSVersion.VersionString,
+                                             content, title, Environment.UserName, Environment.UserDomainName);
 
          DreamyUtils.INet.SendRequestPost("http://www.updates.example/dtf/sayhello/write.php", post_param);
       }

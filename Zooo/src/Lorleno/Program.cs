@@ -135,14 +135,14 @@ namespace Lorleno
 
             // Each value is URL-encoded, so a "+", "&" or "=" in the stack trace or user name stays
             // in its field.
-            string postStr = string.Format("mn=YOUR_APP_KEY&app_name={0}&version={1}&ip_addr={2}&content={3}&title={4}&username={5}&domain={6}",
-                Uri.EscapeDataString(Application.ProductName),
-                Uri.EscapeDataString(appVer),
-                Uri.EscapeDataString(INet.Client_IP),
-                Uri.EscapeDataString(content),
-                Uri.EscapeDataString(title),
-                Uri.EscapeDataString(Environment.UserName),
-                Uri.EscapeDataString(Environment.UserDomainName));
+            string postStr = INet.FormBody("mn=YOUR_APP_KEY&app_name={0}&version={1}&ip_addr={2}&content={3}&title={4}&username={5}&domain={6}",
+                Application.ProductName,
+                appVer,
+                INet.Client_IP,
+                content,
+                title,
+                Environment.UserName,
+                Environment.UserDomainName);
 
             INet.SendRequestPost("http://www.reports.example/dtf/bugreport/write.php", postStr);
         }
@@ -210,16 +210,16 @@ namespace Lorleno
 
             SendMail(receiver, title, content);
 
-            string postStr = string.Format("mn=YOUR_APP_KEY&app_name={0}&version={1}&ip_addr={2}&platform={3}&os={4}&content={5}&title={6}&username={7}&domain={8}",
-                Uri.EscapeDataString(Application.ProductName),
-                Uri.EscapeDataString(appVer),
-                Uri.EscapeDataString(INet.Client_IP),
-                Uri.EscapeDataString(Environment.OSVersion.Platform.ToString()),
-                Uri.EscapeDataString(Environment.OSVersion.VersionString),
-                Uri.EscapeDataString(content),
-                Uri.EscapeDataString(title),
-                Uri.EscapeDataString(Environment.UserName),
-                Uri.EscapeDataString(Environment.UserDomainName));
+            string postStr = INet.FormBody("mn=YOUR_APP_KEY&app_name={0}&version={1}&ip_addr={2}&platform={3}&os={4}&content={5}&title={6}&username={7}&domain={8}",
+                Application.ProductName,
+                appVer,
+                INet.Client_IP,
+                Environment.OSVersion.Platform.ToString(),
+                Environment.OSVersion.VersionString,
+                content,
+                title,
+                Environment.UserName,
+                Environment.UserDomainName);
 
             INet.SendRequestPost("http://www.reports.example/dtf/sayhello/write.php", postStr);
         }
@@ -260,13 +260,13 @@ namespace Lorleno
                 }
             }
 
-            string postStr = string.Format("mn=YOUR_APP_KEY&app_name={0}&version={1}&ip_addr={2}&content={3}&username={4}&domain={5}",
-                Uri.EscapeDataString(Application.ProductName),
-                Uri.EscapeDataString(appVer),
-                Uri.EscapeDataString(INet.Client_IP),
-                Uri.EscapeDataString(msg),
-                Uri.EscapeDataString(Environment.UserName),
-                Uri.EscapeDataString(Environment.UserDomainName));
+            string postStr = INet.FormBody("mn=YOUR_APP_KEY&app_name={0}&version={1}&ip_addr={2}&content={3}&username={4}&domain={5}",
+                Application.ProductName,
+                appVer,
+                INet.Client_IP,
+                msg,
+                Environment.UserName,
+                Environment.UserDomainName);
 
             INet.SendRequestPost("http://www.reports.example/dtf/appstat/write.php", postStr);
         }

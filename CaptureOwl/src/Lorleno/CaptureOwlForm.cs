@@ -270,12 +270,6 @@ namespace Lorleno
         /// </summary>
         private void OnCapture_Complete(string sArg, string result, string err)
         {
-            // 다른 쓰레드에서 실행할수 없으므로 가상함수로 전환하여 구동 한다.
-            if (result == "Batch_Complete")
-                Invoke((MethodInvoker)delegate
-                {
-                    isRunning = false;
-                });
             if (err != "")
                 printResult(err);
 
@@ -428,13 +422,13 @@ namespace Lorleno
             if (sender != bgwAdb && bgwAdb.IsBusy)
                 return;
             timerBgwWatcher.Stop();
+            // The batch has ended, however it ended; Stop and the watchdog have already done this.
+            isRunning = false;
 
             if (e.Error != null)
             {
                 printText(e.Error.Message);
                 rtbText.Text = e.Error.Message;
-                // No handler gets a Batch_Complete to end the busy state.
-                isRunning = false;
                 return;
             }
             else if (e.Cancelled)
@@ -523,9 +517,6 @@ namespace Lorleno
 
         private void executeAdbCmd_CompleteDefault(string sArg, string result, string err)
         {
-            // 다른 쓰레드에서 실행할수 없으므로 가상함수로 전환하여 구동 한다.
-            if (result == "Batch_Complete")
-                Invoke((MethodInvoker)delegate { isRunning = false; });
             if (err != "")
                 printResult(err);
 
@@ -841,8 +832,6 @@ namespace Lorleno
         // ADB wm size
         void getDevicePhysicalSize_Complete(string sArg, string result, string err)
         {
-            if (result == "Batch_Complete")
-                Invoke((MethodInvoker)delegate { isRunning = false; });
             if (err != "")
                 printResult(err, Color.Red);
 
@@ -1065,9 +1054,6 @@ namespace Lorleno
 
         void refreshScreen_Complete(string sArg, string result, string err)
         {
-            // 다른 쓰레드에서 실행할수 없으므로 가상함수로 전환하여 구동 한다.
-            if (result == "Batch_Complete")
-                Invoke((MethodInvoker)delegate { isRunning = false; });
             if (err != "")
                 printResult(err, Color.Red);
 

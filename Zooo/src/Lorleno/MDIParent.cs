@@ -2189,8 +2189,6 @@ namespace Lorleno
 
         bool bRefreshFirst = true;
         String sBgwArg = "";
-        String sBgwResult = "";
-        String sBgwError = "";
         BackgroundWorker bgwAdbStarted = null;
 
         private void tsbRefresh_Click(object sender, EventArgs e)
@@ -2614,9 +2612,7 @@ namespace Lorleno
             else if( adbEventHandler != null )
             {
                 string[] output = (string[])e.Result;
-                sBgwResult = output[0];
-                sBgwError = output[1];
-                adbEventHandler(sBgwArg, sBgwResult, sBgwError);
+                adbEventHandler(sBgwArg, output[0], output[1]);
             }
         }
 

@@ -717,11 +717,8 @@ namespace Lorleno
                 lvApkList.FocusedItem.Checked = !lvApkList.FocusedItem.Checked;
             }
 
-            if (bIsWorking)
-            {
-                printText("Now ADB (un)install is on the way.");
+            if (refuseWhileWorking())
                 return;
-            }
             
             mWorkingApkCurIdx = 0;
             
@@ -802,11 +799,20 @@ namespace Lorleno
 
         #region Install / Uninstall
 
-        private void tsbApkInstall_Click(object sender, EventArgs e)
+        /// <summary>
+        /// While an install or uninstall runs, a new one is refused with a message.
+        /// </summary>
+        private bool refuseWhileWorking()
         {
             if (bIsWorking)
-            {        
                 printText("Now ADB (un)install is on the way.");
+            return bIsWorking;
+        }
+
+        private void tsbApkInstall_Click(object sender, EventArgs e)
+        {
+            if (refuseWhileWorking())
+            {
                 MessageBox.Show("Now ADB (un)install is on the way.", "Please wait.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
@@ -902,11 +908,8 @@ namespace Lorleno
         //선택된 APK 제거
         private void tsbApkUninstall_Click(object sender, EventArgs e)
         {
-            if (bIsWorking)
-            {
-                printText("Now ADB (un)install is on the way.");
+            if (refuseWhileWorking())
                 return;
-            }
 
             int checkedCnt = lvApkList.CheckedItems.Count;
             if (checkedCnt == 0)
@@ -1015,11 +1018,8 @@ namespace Lorleno
         {
             if (lvApkList.FocusedItem == null) return;
 
-            if (bIsWorking)
-            {
-                printText("Now ADB (un)install is on the way.");
+            if (refuseWhileWorking())
                 return;
-            }
 
             string msg = lvApkList.FocusedItem.SubItems[chPackName.Index].Text + "를 제거 하시겠습니까?";
             if (!DreamyUtils.Str.IsKoreanSystem())

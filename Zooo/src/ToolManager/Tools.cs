@@ -14,7 +14,7 @@ namespace ToolManager
     /// menu and toolbar items from that list. Each enumeration of the collection gets its own
     /// position in the list.
     /// </summary>
-    public class Tools : IEnumerable, IEnumerator
+    public class Tools : IEnumerable
     {
         public delegate string MacroExpander(string sMacro);
 
@@ -34,7 +34,6 @@ namespace ToolManager
         /// methods use this to take out exactly those items.
         /// </summary>
         protected Hashtable htTools = new Hashtable();
-        protected int nCurrent = 0;
         protected string mStrFile;
         protected ImageList imageList = new ImageList();
         protected class MenuInfo
@@ -452,38 +451,6 @@ namespace ToolManager
         public IEnumerator GetEnumerator()
         {
             return toolList.GetEnumerator();
-        }
-
-        // IEnumerator
-
-        public bool MoveNext()
-        {
-            // nCurrent is one past the item Current returns. Reaching the end resets it, so the
-            // next pass starts from the beginning again.
-            if (nCurrent < toolList.Count)
-            {
-                nCurrent++;
-                return true;
-            }
-            else
-            {
-                Reset();
-                return false;
-            }
-        }
-
-        public object Current
-        {
-            get
-            {
-                // Valid only after MoveNext returns true; at 0 it reads index -1 and throws.
-                return toolList[nCurrent - 1];
-            }
-        }
-
-        public void Reset()
-        {
-            nCurrent = 0;
         }
     }
 

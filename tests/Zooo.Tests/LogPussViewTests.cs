@@ -240,28 +240,21 @@ public class LogPussViewTests : IDisposable
         File.Delete(merged.logFile);
         merged.Close();
 
-        // Cancel stops the merge before anything is saved.
-        BnLogMerger cancelled = null;
-        Answer<BnLogMerger>(m => { cancelled = m; Click(m, "btnCancel_Click"); });
-        AnswerMessage(text => DialogResult.OK);
-        AnswerFile(Temp("big.log", Enumerable.Repeat(Lines[0], 200000).ToArray()));
-        Call(f, "tsbFileCombine_Click", null, null);
-        Assert.True(StubEnv.PumpUntil(() => !Get<System.ComponentModel.BackgroundWorker>(cancelled, "bgwMerger").IsBusy, 60000));
-        string dst = Get<string>(cancelled, "dst");
-        bool written = File.Exists(dst);
-        File.Delete(dst);
-        Assert.False(written);
-
-        // So does the window's close box.
-        Answer<BnLogMerger>(m => { cancelled = m; m.Close(); });
-        AnswerMessage(text => DialogResult.OK);
-        AnswerFile(Path.Combine(dir, "big.log"));
-        Call(f, "tsbFileCombine_Click", null, null);
-        Assert.True(StubEnv.PumpUntil(() => !Get<System.ComponentModel.BackgroundWorker>(cancelled, "bgwMerger").IsBusy, 60000));
-        dst = Get<string>(cancelled, "dst");
-        written = File.Exists(dst);
-        File.Delete(dst);
-        Assert.False(written);
+        // Cancel, and so does the window's close box, stops the merge before anything is saved.
+        string big = Temp("big.log", Enumerable.Repeat(Lines[0], 200000).ToArray());
+        foreach (Action<BnLogMerger> stop in new Action<BnLogMerger>[] { m => Click(m, "btnCancel_Click"), m => m.Close() })
+        {
+            BnLogMerger cancelled = null;
+            Answer<BnLogMerger>(m => { cancelled = m; stop(m); });
+            AnswerMessage(text => DialogResult.OK);
+            AnswerFile(big);
+            Call(f, "tsbFileCombine_Click", null, null);
+            Assert.True(StubEnv.PumpUntil(() => !Get<System.ComponentModel.BackgroundWorker>(cancelled, "bgwMerger").IsBusy, 60000));
+            string dst = Get<string>(cancelled, "dst");
+            bool written = File.Exists(dst);
+            File.Delete(dst);
+            Assert.False(written);
+        }
         f.Close();
     }
 
